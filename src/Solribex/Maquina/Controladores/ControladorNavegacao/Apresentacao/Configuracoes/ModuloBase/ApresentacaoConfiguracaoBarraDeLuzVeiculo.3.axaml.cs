@@ -1,0 +1,118 @@
+using System;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Controls.ApplicationLifetimes;
+using Avalonia.Controls.Templates;
+using Avalonia.Data;
+using Avalonia.Input;
+using Avalonia.Interactivity;
+using Avalonia.Layout;
+using Avalonia.Markup.Xaml.Templates;
+using Avalonia.Media;
+using Avalonia.Media.Immutable;
+using Solribex.Apresentacao.Avalonia;
+using Solribex.Apresentacao.Avalonia.Buttons;
+using Solribex.Apresentacao.Avalonia.Preview;
+using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
+using Solribex.Maquina.Cadastro.ServicoAplicacao.DominioControlador.ModuloNavegacao.TiposControlador;
+using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao;
+using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao.Configuracoes.ModuloBase;
+
+namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Configuracoes.ModuloBase;
+
+public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo ,IdentidadeTipoControladorNavegacao, Void>
+{
+	public ApresentacaoConfiguracaoBarraDeLuzVeiculo()
+	{
+		InitializeComponent();
+	}
+
+	private partial class ViewBuilders
+	{
+		public static object Build_5(IServiceProvider serviceProvider)
+		{
+			// Children share one grid cell, so the order they are added sets the stacking: the
+			// backdrop goes first and the card draws over it.
+			var grid = new Grid
+			{
+				Height = 800,
+				Width = 1280
+			};
+
+			// The backdrop is the same 1280×800 size as the grid, so it covers the whole area
+			// behind the card.
+			grid.Children.Add(new Border
+			{
+				Background = new ImmutableSolidColorBrush(0xFF132E41),
+				Effect = Effect.Parse("blur(30)"),
+				Height = 800,
+				Opacity = 80,
+				Width = 1280
+			});
+
+			var botaoFechar = new VButton
+			{
+				Height = 70,
+				VCornerRadius = new CornerRadius(8),
+				VNormalBackground = new ImmutableSolidColorBrush(0xFF5CC4E6),
+				VNormalForeground = new ImmutableSolidColorBrush(0xFF000000),
+				VPressedBackground = new ImmutableSolidColorBrush(0xFF43B6DB),
+				VPressedForeground = new ImmutableSolidColorBrush(0xFF000000),
+				VText = StringsNavegacao.Fechar,
+				VTextHorizontalAlignment = HorizontalAlignment.Center,
+				VTextVerticalAlignment = VerticalAlignment.Center,
+				Width = 350
+			};
+			// The command comes from the element named "ErroPopUp", resolved by name in the scope
+			// where this grid ends up. If no element of that name is found there, the button has
+			// no command and does not close the dialog.
+			botaoFechar.Bind(Button.CommandProperty, new Binding("CloseDialogCommand") { ElementName = "ErroPopUp" });
+
+			grid.Children.Add(new Border
+			{
+				Background = new ImmutableSolidColorBrush(0xFF101010),
+				CornerRadius = new CornerRadius(12),
+				Height = 257,
+				Width = 860,
+				Child = new StackPanel
+				{
+					Children =
+					{
+						new TextBlock
+						{
+							FontSize = 38,
+							FontWeight = FontWeight.SemiBold,
+							Foreground = new ImmutableSolidColorBrush(0xFFFFFFFF),
+							HorizontalAlignment = HorizontalAlignment.Center,
+							Margin = new Thickness(0, 24, 0, 24),
+							Text = StringsNavegacao.ErroInesperado
+						},
+						new TextBlock
+						{
+							FontSize = 24,
+							Foreground = new ImmutableSolidColorBrush(0xFFFFFFFF),
+							HorizontalAlignment = HorizontalAlignment.Center,
+							Margin = new Thickness(0, 0, 0, 24),
+							Text = StringsNavegacao.AsConfigNaoForamSalvas
+						},
+						botaoFechar
+					}
+				}
+			});
+
+			return grid;
+		}
+
+		public static object Build_6(IServiceProvider serviceProvider)
+		{
+			// Each use of the template gets its own NameScope, so names inside every copy built by
+			// Build_7 stay separate. Build_7 always receives the provider passed to Build_6, not
+			// the template's own argument.
+			return new DataTemplate
+			{
+				Content = new Func<IServiceProvider, object>(_ =>
+					new TemplateResult<Control>((Control)Build_7(serviceProvider), new NameScope()))
+			};
+		}
+	}
+}
