@@ -8,7 +8,7 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Compo
 /// (Unit) for each of five indicator slots, numbered 1 to 5. The control template, not this class,
 /// decides how they are laid out; every slot is independent and null by default.
 /// </summary>
-public class IndicadoresNavegacaoComponent : TemplatedControl
+public partial class IndicadoresNavegacaoComponent : TemplatedControl
 {
     public string? Nome1
     {
@@ -111,54 +111,4 @@ public class IndicadoresNavegacaoComponent : TemplatedControl
         get => GetValue(Unit5Property);
         set => SetValue(Unit5Property, value, Avalonia.Data.BindingPriority.LocalValue);
     }
-
-    /// <summary>
-    /// Each registration uses nameof of its CLR property, which keeps the registered name equal to
-    /// the property name that layout files and bindings refer to. The owner type makes these
-    /// properties local to this control rather than inheritable or attached.
-    /// </summary>
-    public static readonly StyledProperty<string?> Nome1Property =
-    AvaloniaProperty.Register<IndicadoresNavegacaoComponent, string?>(nameof(Nome1));
-
-    public static readonly StyledProperty<string?> Nome2Property =
-        AvaloniaProperty.Register<IndicadoresNavegacaoComponent, string?>(nameof(Nome2));
-
-    public static readonly StyledProperty<string?> Nome3Property =
-        AvaloniaProperty.Register<IndicadoresNavegacaoComponent, string?>(nameof(Nome3));
-
-    public static readonly StyledProperty<string?> Nome4Property =
-        AvaloniaProperty.Register<IndicadoresNavegacaoComponent, string?>(nameof(Nome4));
-
-    public static readonly StyledProperty<string?> Nome5Property =
-        AvaloniaProperty.Register<IndicadoresNavegacaoComponent, string?>(nameof(Nome5));
-
-    public static readonly StyledProperty<string?> Valor1Property =
-        AvaloniaProperty.Register<IndicadoresNavegacaoComponent, string?>(nameof(Valor1));
-
-    public static readonly StyledProperty<string?> Valor2Property =
-        AvaloniaProperty.Register<IndicadoresNavegacaoComponent, string?>(nameof(Valor2));
-
-    public static readonly StyledProperty<string?> Valor3Property =
-        AvaloniaProperty.Register<IndicadoresNavegacaoComponent, string?>(nameof(Valor3));
-
-    public static readonly StyledProperty<string?> Valor4Property =
-        AvaloniaProperty.Register<IndicadoresNavegacaoComponent, string?>(nameof(Valor4));
-
-    public static readonly StyledProperty<string?> Valor5Property =
-        AvaloniaProperty.Register<IndicadoresNavegacaoComponent, string?>(nameof(Valor5));
-
-    public static readonly StyledProperty<string?> Unit1Property =
-        AvaloniaProperty.Register<IndicadoresNavegacaoComponent, string?>(nameof(Unit1));
-
-    public static readonly StyledProperty<string?> Unit2Property =
-        AvaloniaProperty.Register<IndicadoresNavegacaoComponent, string?>(nameof(Unit2));
-
-    public static readonly StyledProperty<string?> Unit3Property =
-        AvaloniaProperty.Register<IndicadoresNavegacaoComponent, string?>(nameof(Unit3));
-
-    public static readonly StyledProperty<string?> Unit4Property =
-        AvaloniaProperty.Register<IndicadoresNavegacaoComponent, string?>(nameof(Unit4));
-
-    public static readonly StyledProperty<string?> Unit5Property =
-        AvaloniaProperty.Register<IndicadoresNavegacaoComponent, string?>(nameof(Unit5));        
 }

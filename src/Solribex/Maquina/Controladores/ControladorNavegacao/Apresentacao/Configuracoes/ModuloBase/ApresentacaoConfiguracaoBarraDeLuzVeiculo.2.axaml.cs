@@ -17,8 +17,19 @@ using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao.Con
 namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Configuracoes.ModuloBase;
 
 public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo,
-    IdentidadeTipoControladorNavegacao>
+    IdentidadeTipoControladorNavegacao, Void>
 {
+    private static Action<ApresentacaoConfiguracaoBarraDeLuzVeiculo> populateDelegate;
+
+    /// <summary>
+    /// Loads ApresentacaoConfiguracaoBarraDeLuzVeiculo.axaml onto the screen through the XAML
+    /// compiler's own loader.
+    /// </summary>
+    private static void PopulateComponent(IServiceProvider serviceProvider, ApresentacaoConfiguracaoBarraDeLuzVeiculo e)
+    {
+        Avalonia.Markup.Xaml.AvaloniaXamlLoader.Load(serviceProvider, e);
+    }
+
     /// <summary>
     /// When a populate delegate is set it replaces the generated population entirely, and the root
     /// service provider is never created.

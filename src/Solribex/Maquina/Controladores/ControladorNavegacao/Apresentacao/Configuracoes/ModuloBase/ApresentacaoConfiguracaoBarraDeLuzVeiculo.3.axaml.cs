@@ -22,13 +22,30 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Confi
 
 public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo ,IdentidadeTipoControladorNavegacao, Void>
 {
-	public ApresentacaoConfiguracaoBarraDeLuzVeiculo()
+	/// <summary>
+	/// The "not saved" dialog of the .axaml, loaded once by InitializeComponent and shown by
+	/// Build_7 each time its pop-up opens.
+	/// </summary>
+	private Control dialogoNaoSalvo;
+
+	/// <summary>
+	/// Hands this screen to Build_7 as the root object.
+	/// </summary>
+	private sealed class ProvedorTela(ApresentacaoConfiguracaoBarraDeLuzVeiculo tela) : IServiceProvider, Avalonia.Markup.Xaml.IRootObjectProvider
 	{
-		InitializeComponent();
+		public object RootObject => tela;
+		public object IntermediateRootObject => tela;
+		public object GetService(Type serviceType) => serviceType == typeof(Avalonia.Markup.Xaml.IRootObjectProvider) ? this : null;
 	}
 
 	private partial class ViewBuilders
 	{
+		public static object Build_7(IServiceProvider serviceProvider)
+		{
+			var raiz = (Avalonia.Markup.Xaml.IRootObjectProvider)serviceProvider.GetService(typeof(Avalonia.Markup.Xaml.IRootObjectProvider));
+			return ((ApresentacaoConfiguracaoBarraDeLuzVeiculo)raiz.RootObject).dialogoNaoSalvo;
+		}
+
 		public static object Build_5(IServiceProvider serviceProvider)
 		{
 			// Children share one grid cell, so the order they are added sets the stacking: the

@@ -14,7 +14,6 @@ using Solribex.Apresentacao.Avalonia.Buttons;
 using Solribex.Apresentacao.Avalonia.Headers;
 using Solribex.Apresentacao.Avalonia.Inputs.TextBoxTypes.NumericTextBoxes;
 using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
-using Solribex.Framework.Apresentacao.Navegacao.PopUps;
 using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao;
 using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao.Configuracoes.ModuloBase;
 
@@ -47,12 +46,16 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo
 	private void InitializeComponent( )
 	{
 		var escopoNomes = new NameScope( );
+		// The .axaml holds the "not saved" dialog: it is loaded onto this screen first, kept for
+		// Build_7, and the screen built below takes its place as the content.
+		Populate(this);
+		dialogoNaoSalvo = (Control)Content;
 
 		var recursos = (ResourceDictionary)Resources;
-		recursos.AddDeferred("DistanciaAtivar", _ => CriarDistanciaAtivar( ));
-		recursos.AddDeferred("PopUpSalvar", _ => CriarPopUpSalvar( ));
-		recursos.AddDeferred("PopUpErro", _ => CriarPopUpErro( ));
-		recursos.AddDeferred("PopUpNaoSalvo", _ => CriarPopUpNaoSalvo( ));
+		recursos.AddDeferred("DistanciaAtivar", ViewBuilders.BuildChevronGeometry);
+		recursos.AddDeferred("PopUpSalvar", ViewBuilders.BuildContentTemplate);
+		recursos.AddDeferred("PopUpErro", ViewBuilders.BuildDeferredTemplate);
+		recursos.AddDeferred("PopUpNaoSalvo", _ => ViewBuilders.Build_6(new ProvedorTela(this)));
 
 		var grade = new Grid
 		{
@@ -223,9 +226,9 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo
 		legenda.Children.Add(CriarItemLegenda("Desalinhado.png", StringsNavegacao.Desalinhado));
 		grade.Children.Add(legenda);
 
-		grade.Children.Add(CriarPopUp("SalvarPopUp", "PopUpSalvar", escopoNomes));
-		grade.Children.Add(CriarPopUp("PopUpNaoSalvo", "PopUpNaoSalvo", escopoNomes));
-		grade.Children.Add(CriarPopUp("ErroPopUp", "PopUpErro", escopoNomes));
+		grade.Children.Add(SalvarPopUp = CriarPopUp("SalvarPopUp", "PopUpSalvar", escopoNomes));
+		grade.Children.Add(PopUpNaoSalvo = CriarPopUp("PopUpNaoSalvo", "PopUpNaoSalvo", escopoNomes));
+		grade.Children.Add(ErroPopUp = CriarPopUp("ErroPopUp", "PopUpErro", escopoNomes));
 
 		var botaoVoltar = new VButton
 		{
@@ -376,11 +379,18 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo
 	}
 	
 	/// <summary>
-	/// Back navigation depends on the controller type. For any type other than these two cases, the
-	/// click does nothing.
+	/// Unsaved changes open the "not saved" pop-up. Otherwise back navigation depends on the
+	/// controller type. For any type other than these two cases, the click does nothing.
 	/// </summary>
 	private void ButtonVoltar_OnClick(object o, RoutedEventArgs routedEventArgs)
 	{
+		// An enabled save button marks unsaved changes, so leaving asks for confirmation first.
+		if (ModeloApresentacao.IsSalvarEnabled)
+		{
+			PopUpNaoSalvo.OpenDialogCommand.Execute(null);
+			return;
+		}
+
 		switch (VViewModel.VMaquinaEstadoControladorNavegacao.VIdentidadeTipoControladorNavegacao)
 		{
 			case Cadastro.ServicoAplicacao.DominioControlador.ModuloNavegacao.TiposControlador.IdentidadeTipoControladorNavegacao.MaquinaVeiculo:

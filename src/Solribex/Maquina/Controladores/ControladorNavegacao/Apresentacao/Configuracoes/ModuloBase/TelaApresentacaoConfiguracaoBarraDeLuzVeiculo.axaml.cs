@@ -2,16 +2,14 @@ using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
 using Avalonia.Controls;
 using Avalonia.Interactivity;
+using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
 using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao.Configuracoes.ModuloBase;
 
 namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Configuracoes.ModuloBase;
 
-public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : Solribex.Apresentacao.Avalonia.Preview.UserControl<ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo, Solribex.Maquina.Cadastro.ServicoAplicacao.DominioControlador.ModuloNavegacao.TiposControlador.IdentidadeTipoControladorNavegacao>
+public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : Solribex.Apresentacao.Avalonia.Preview.UserControl<ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo, Solribex.Maquina.Cadastro.ServicoAplicacao.DominioControlador.ModuloNavegacao.TiposControlador.IdentidadeTipoControladorNavegacao, Void>
 {
-    public ApresentacaoConfiguracaoBarraDeLuzVeiculo()
-    {
-        InitializeComponent();
-    }
+    private DialogHost SalvarPopUp, ErroPopUp, PopUpNaoSalvo;
 
     protected override void OnLoaded(RoutedEventArgs e)
     {
@@ -20,19 +18,6 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : Solribex.Aprese
         // pop-up without referencing the view.
         ModeloApresentacao.ShowPopUpSalvar = SalvarPopUp.OpenDialogCommand;
         ModeloApresentacao.ShowPopUpErro = ErroPopUp.OpenDialogCommand;
-    }
-
-    private void ButtonVoltar_OnClick(object? sender, RoutedEventArgs e)
-    {
-        // An enabled save button marks unsaved changes, so leaving asks for confirmation first.
-        if (ModeloApresentacao.IsSalvarEnabled)
-        {
-            PopUpNaoSalvo.OpenDialogCommand.Execute(null);
-        }
-        else
-        {
-            ModeloApresentacao.ComandoVoltar.Execute(null);
-        }
     }
 
     private void ButtonSalvar_OnClick(object? sender, RoutedEventArgs e)

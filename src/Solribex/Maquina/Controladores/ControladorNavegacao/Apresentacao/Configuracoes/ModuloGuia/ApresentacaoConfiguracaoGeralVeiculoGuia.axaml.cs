@@ -8,8 +8,6 @@ using Solribex.Apresentacao.Avalonia.Inputs.TextBoxTypes.NumericTextBoxes;
 using Solribex.Apresentacao.Avalonia.Preview;
 using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao;
 using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao.Configuracoes.ModuloGuia;
-using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao.Resources;
-using Solribex.Maquina.Resources;
 
 namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Configuracoes.ModuloGuia
 {
