@@ -10,8 +10,13 @@ using Avalonia.Markup.Xaml.XamlIl.Runtime;
 using Avalonia.Media;
 using Avalonia.Media.Immutable;
 using Avalonia.Styling;
+using Avalonia.Markup.Xaml;
 using Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Componentes;
 
+// The compiled form of IndicadoresNavegacaoComponent.axaml and the .indicador styles, part of the
+// one MenuDireitaGuiaBackupXaml so that it uses the nested runtime types (XamlIlContext, ...).
+namespace CompiledAvaloniaXaml
+{
 public partial class MenuDireitaGuiaBackupXaml
 {
     private const string IndicadoresUri = @"avares://Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao/Componentes/IndicadoresNavegacaoComponent.axaml";
@@ -70,6 +75,29 @@ public partial class MenuDireitaGuiaBackupXaml
         PopulateStyles(serviceProvider, styles);
         return styles;
     }
+
+    /// <summary>Namespaces of the indicator styles.</summary>
+    private sealed class ServiceSingletonHolder : NamespacesXml
+    {
+        public static readonly ServiceSingletonHolder Singleton = new ServiceSingletonHolder();
+    }
+
+    private static class XamlClosure_1
+    {
+        private static Styles indicadores;
+
+        /// <summary>
+        /// The grid of IndicadoresNavegacaoComponent.axaml: that file's Styles is loaded once, and
+        /// each call builds a new tree from the content of its template.
+        /// </summary>
+        public static object BuildIndicatorGrid(IServiceProvider serviceProvider)
+        {
+            indicadores ??= (Styles)AvaloniaXamlLoader.Load(new Uri(IndicadoresUri));
+            var template = (ControlTemplate)((Setter)((Style)indicadores[0]).Setters[0]).Value;
+            return TemplateContent.Load(template.Content)?.Result;
+        }
+    }
+}
 }
 
 #pragma warning restore 1591

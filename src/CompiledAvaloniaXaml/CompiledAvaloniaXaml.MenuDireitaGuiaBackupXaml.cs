@@ -186,7 +186,7 @@ namespace CompiledAvaloniaXaml
                 });
                 boxLinhasGuardadas.Bind(SelectingItemsControl.SelectedItemProperty, new ReflectionBinding
                 {
-                    Path = "ModeloControladorVeiculo.ControladorNavegacao",
+                    Path = "ModeloControladorVeiculo.CurvaSelecionada",
                     RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor) { AncestorType = typeof(MenuDireitaGuiaBackup) }
                 });
                 // The list is registered by name for the same reason.

@@ -279,7 +279,7 @@ namespace CompiledAvaloniaXaml
                 // type fall back to default presentation.
                 itemTemplate.DataType = typeof(BotaoBarraInfo3D);
                 itemTemplate.Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>(
-                    (nint)(delegate*<IServiceProvider, object>)(&BuildItemTemplateContent), (IServiceProvider)context);
+                    (nint)(delegate*<IServiceProvider, object>)(&Build), (IServiceProvider)context);
                 context.PopParent();
                 itemsControl.SetValue(ItemsControl.ItemTemplateProperty, itemTemplate, priority);
                 context.PopParent();

@@ -14,7 +14,6 @@ using Solribex.Apresentacao.Avalonia.Buttons;
 using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
 
 using Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Converters;
-using Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.UserControls.Geral;
 using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao.Utils;
 using Solribex.Maquina.Geral.ModeloVeiculo.Apresentacao;
 
@@ -176,5 +175,55 @@ public class MenuDireitaGuiaBackup : TemplatedControl
     {
         set => SetValue(ComandoFecharRealinharProperty, value);
         get => GetValue(ComandoFecharRealinharProperty);
+    }
+
+    /// <summary>
+    /// The names its pop-ups bind: ExibirLinhasOcultas (the saved-lines "show hidden" box),
+    /// ComandoApagarLinha and ComandoCarregarLinha (Ocultar, Carregar), BufferSelecionado (the
+    /// border-pass side, -1 left, 0 centre, 1 right) and ComandoIniciarBordadura (Criar).
+    /// </summary>
+    public static readonly StyledProperty<bool> ExibirLinhasOcultasProperty =
+        AvaloniaProperty.Register<MenuDireitaGuiaBackup, bool>(nameof(ExibirLinhasOcultas));
+
+    public bool ExibirLinhasOcultas
+    {
+        set => SetValue(ExibirLinhasOcultasProperty, value);
+        get => GetValue(ExibirLinhasOcultasProperty);
+    }
+
+    public static readonly StyledProperty<int> BufferSelecionadoProperty =
+        AvaloniaProperty.Register<MenuDireitaGuiaBackup, int>(nameof(BufferSelecionado));
+
+    public int BufferSelecionado
+    {
+        set => SetValue(BufferSelecionadoProperty, value);
+        get => GetValue(BufferSelecionadoProperty);
+    }
+
+    public static readonly StyledProperty<ICommand> ComandoApagarLinhaProperty =
+        AvaloniaProperty.Register<MenuDireitaGuiaBackup, ICommand>(nameof(ComandoApagarLinha));
+
+    public ICommand ComandoApagarLinha
+    {
+        set => SetValue(ComandoApagarLinhaProperty, value);
+        get => GetValue(ComandoApagarLinhaProperty);
+    }
+
+    public static readonly StyledProperty<ICommand> ComandoCarregarLinhaProperty =
+        AvaloniaProperty.Register<MenuDireitaGuiaBackup, ICommand>(nameof(ComandoCarregarLinha));
+
+    public ICommand ComandoCarregarLinha
+    {
+        set => SetValue(ComandoCarregarLinhaProperty, value);
+        get => GetValue(ComandoCarregarLinhaProperty);
+    }
+
+    public static readonly StyledProperty<ICommand> ComandoIniciarBordaduraProperty =
+        AvaloniaProperty.Register<MenuDireitaGuiaBackup, ICommand>(nameof(ComandoIniciarBordadura));
+
+    public ICommand ComandoIniciarBordadura
+    {
+        set => SetValue(ComandoIniciarBordaduraProperty, value);
+        get => GetValue(ComandoIniciarBordaduraProperty);
     }
 }

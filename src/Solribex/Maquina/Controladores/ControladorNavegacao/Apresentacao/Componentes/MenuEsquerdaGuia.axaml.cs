@@ -1,19 +1,156 @@
+using System;
+using System.Collections;
+using System.Windows.Input;
+using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Controls.Primitives;
+using Avalonia.Data;
 using Avalonia.Markup.Xaml;
-using Avalonia.Markup.Xaml.MarkupExtensions;
+using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao.Utils;
 
 namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Componentes;
 
-public partial class MenuEsquerdaGuia : UniformGrid
+/// <summary>
+/// The left guidance menu. Like MenuDireitaGuia it is a UserControl whose content (from
+/// MenuEsquerdaGuia.axaml) is the UniformGrid; the left-guide styles
+/// (MenuEsquerdaGuiaStyles.axaml) give it its template: the open button, the item panel and the
+/// pop-up hosts. The styled properties below are what that template, its item template and the
+/// border-pass pop-up (LayoutClosure.BuildLayout) bind to.
+/// </summary>
+public partial class MenuEsquerdaGuia : UserControl
 {
-	/// <summary>
-	/// Builds the grid from MenuEsquerdaGuia.axaml, which sets the white background and centring.
-	/// </summary>
-	public MenuEsquerdaGuia()
-	{
-		// Rows and Columns bind to RowsMenuEsquerdo and ColunasMenuEsquerdo on an ancestor
-		// MenuEsquerdaGuia.
-		AvaloniaXamlLoader.Load(this);
-	}
+    /// <summary>
+    /// Column count of the item panel; the panel's width follows it through
+    /// ConvertersGuia.ColumnsToWidthConverter (1 column 200, otherwise 339).
+    /// </summary>
+    public static readonly StyledProperty<int> ColunasMenuEsquerdoProperty =
+        AvaloniaProperty.Register<MenuEsquerdaGuia, int>(nameof(ColunasMenuEsquerdo), defaultValue: 2);
+
+    /// <summary>Row count of the UniformGrid of MenuEsquerdaGuia.axaml.</summary>
+    public static readonly StyledProperty<int> RowsMenuEsquerdoProperty =
+        AvaloniaProperty.Register<MenuEsquerdaGuia, int>(nameof(RowsMenuEsquerdo), defaultValue: 5);
+
+    /// <summary>
+    /// Shows the item panel; while it is true the open button is hidden.
+    /// </summary>
+    public static readonly StyledProperty<bool> MenuEsquerdaVisibleProperty =
+        AvaloniaProperty.Register<MenuEsquerdaGuia, bool>(nameof(MenuEsquerdaVisible), defaultBindingMode: BindingMode.TwoWay);
+
+    /// <summary>
+    /// Command of the open button. Unless the host gives one, the button shows the item panel
+    /// (sets MenuEsquerdaVisible).
+    /// </summary>
+    public static readonly StyledProperty<ICommand> ComandoAbrirMenuEsquerdoProperty =
+        AvaloniaProperty.Register<MenuEsquerdaGuia, ICommand>(nameof(ComandoAbrirMenuEsquerdo));
+
+    /// <summary>
+    /// The items of the panel; the item template is typed for BotaoBarraInfo3D.
+    /// </summary>
+    public static readonly StyledProperty<IEnumerable> BotoesShownMenuEsquerdaProperty =
+        AvaloniaProperty.Register<MenuEsquerdaGuia, IEnumerable>(nameof(BotoesShownMenuEsquerda));
+
+    /// <summary>Passed to each item button's HasAccessPermission.</summary>
+    public static readonly StyledProperty<bool> BotoesTemPermissaoProperty =
+        AvaloniaProperty.Register<MenuEsquerdaGuia, bool>(nameof(BotoesTemPermissao), defaultValue: true);
+
+    /// <summary>
+    /// Command of every item button, with the item (a BotaoBarraInfo3D) as parameter. By default it
+    /// runs the item's own Comando.
+    /// </summary>
+    public static readonly StyledProperty<ICommand> PressionarComandoPersonalizadoProperty =
+        AvaloniaProperty.Register<MenuEsquerdaGuia, ICommand>(nameof(PressionarComandoPersonalizado),
+            defaultValue: new ComandoDoBotao());
+
+    /// <summary>
+    /// Side chosen in the border-pass pop-up: -1 left, 0 centre, 1 right. The pop-up's three
+    /// GroupButtons read and write it through BoolGroupButtonConverter.
+    /// </summary>
+    public static readonly StyledProperty<int> BufferSelecionadoProperty =
+        AvaloniaProperty.Register<MenuEsquerdaGuia, int>(nameof(BufferSelecionado), defaultBindingMode: BindingMode.TwoWay);
+
+    /// <summary>Run by the Criar button of the border-pass pop-up.</summary>
+    public static readonly StyledProperty<ICommand> ComandoIniciarBordaduraProperty =
+        AvaloniaProperty.Register<MenuEsquerdaGuia, ICommand>(nameof(ComandoIniciarBordadura));
+
+    public int ColunasMenuEsquerdo
+    {
+        get => GetValue(ColunasMenuEsquerdoProperty);
+        set => SetValue(ColunasMenuEsquerdoProperty, value);
+    }
+
+    public int RowsMenuEsquerdo
+    {
+        get => GetValue(RowsMenuEsquerdoProperty);
+        set => SetValue(RowsMenuEsquerdoProperty, value);
+    }
+
+    public bool MenuEsquerdaVisible
+    {
+        get => GetValue(MenuEsquerdaVisibleProperty);
+        set => SetValue(MenuEsquerdaVisibleProperty, value);
+    }
+
+    public ICommand ComandoAbrirMenuEsquerdo
+    {
+        get => GetValue(ComandoAbrirMenuEsquerdoProperty);
+        set => SetValue(ComandoAbrirMenuEsquerdoProperty, value);
+    }
+
+    public IEnumerable BotoesShownMenuEsquerda
+    {
+        get => GetValue(BotoesShownMenuEsquerdaProperty);
+        set => SetValue(BotoesShownMenuEsquerdaProperty, value);
+    }
+
+    public bool BotoesTemPermissao
+    {
+        get => GetValue(BotoesTemPermissaoProperty);
+        set => SetValue(BotoesTemPermissaoProperty, value);
+    }
+
+    public ICommand PressionarComandoPersonalizado
+    {
+        get => GetValue(PressionarComandoPersonalizadoProperty);
+        set => SetValue(PressionarComandoPersonalizadoProperty, value);
+    }
+
+    public int BufferSelecionado
+    {
+        get => GetValue(BufferSelecionadoProperty);
+        set => SetValue(BufferSelecionadoProperty, value);
+    }
+
+    public ICommand ComandoIniciarBordadura
+    {
+        get => GetValue(ComandoIniciarBordaduraProperty);
+        set => SetValue(ComandoIniciarBordaduraProperty, value);
+    }
+
+    /// <summary>
+    /// Builds the grid from MenuEsquerdaGuia.axaml, which sets the white background and centring.
+    /// </summary>
+    public MenuEsquerdaGuia()
+    {
+        // Rows and Columns bind to RowsMenuEsquerdo and ColunasMenuEsquerdo on an ancestor
+        // MenuEsquerdaGuia.
+        AvaloniaXamlLoader.Load(this);
+        // The fallback open command sits below any value the host sets or binds.
+        SetCurrentValue(ComandoAbrirMenuEsquerdoProperty, new Comando(() => MenuEsquerdaVisible = true));
+    }
+
+    /// <summary>
+    /// Runs the Comando of the BotaoBarraInfo3D it is given, when that command can run.
+    /// </summary>
+    private sealed class ComandoDoBotao : ICommand
+    {
+        public event EventHandler CanExecuteChanged { add { } remove { } }
+
+        public bool CanExecute(object parameter) => true;
+
+        public void Execute(object parameter)
+        {
+            var comando = (parameter as BotaoBarraInfo3D)?.Comando;
+            if (comando != null && comando.CanExecute(null))
+                comando.Execute(null);
+        }
+    }
 }

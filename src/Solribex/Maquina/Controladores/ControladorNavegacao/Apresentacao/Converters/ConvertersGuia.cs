@@ -10,6 +10,7 @@ using System.Globalization;
 using System.IO;
 using Avalonia.Platform;
 using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao;
+using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao.Utils;
 using Solribex.Maquina.Cadastro.ServicoAplicacao.DominioCapacidade.ModuloBase.Trabalhos.Dados;
 using Solribex.Mathematics.Model.Dimensions;
 using Solribex.Mathematics.Model.Dimensions.Area;
@@ -489,6 +490,76 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Conve
             {
                 return float.Round(num * 100f, 1);
             });
+
+        /// <summary>
+        /// The icon of a guide item from its CaminhoIcone: the Geometry resource of the application
+        /// under that key, else the text read as path data. Null, empty or unreadable text gives no
+        /// icon.
+        /// </summary>
+        public static FuncValueConverter<string, Avalonia.Media.Geometry> IconPathToDesenho { get; } = new FuncValueConverter<string, Avalonia.Media.Geometry>(caminho =>
+        {
+            if (string.IsNullOrWhiteSpace(caminho)) return null;
+            if (Avalonia.Application.Current != null &&
+                Avalonia.Application.Current.TryGetResource(caminho, null, out var recurso) &&
+                recurso is Avalonia.Media.Geometry geometria)
+            {
+                return geometria;
+            }
+            return GeometriaDe(caminho);
+        });
+
+        /// <summary>
+        /// The second icon of a guide item (its alert icon). The values are: the item, its
+        /// NomeAlerta, the alert icons by name, the active alerts, the icons by name and, for the
+        /// pressed state, the outline icons by name. An item without NomeAlerta has no second icon;
+        /// while its alert is among the active ones it shows the alert icon, otherwise its icon by
+        /// that name (the outline one when given). A name missing from the dictionaries gives none.
+        /// </summary>
+        public static FuncMultiValueConverter<object, Avalonia.Media.Geometry> IconesGuia { get; } = new FuncMultiValueConverter<object, Avalonia.Media.Geometry>((IReadOnlyList<object> valores) =>
+        {
+            object Valor(int indice) => valores.Count > indice && valores[indice] != Avalonia.AvaloniaProperty.UnsetValue ? valores[indice] : null;
+
+            var nome = Valor(1) as string ?? (Valor(0) as BotaoBarraInfo3D)?.NomeAlerta;
+            if (string.IsNullOrEmpty(nome)) return null;
+
+            var alertaAtivo = false;
+            if (Valor(3) is IEnumerable alertas)
+            {
+                foreach (var alerta in alertas)
+                {
+                    if (alerta != null && (Equals(alerta, nome) || alerta.ToString() == nome))
+                    {
+                        alertaAtivo = true;
+                        break;
+                    }
+                }
+            }
+
+            if (alertaAtivo && Valor(2) is IDictionary iconesAlerta && iconesAlerta.Contains(nome))
+                return GeometriaDe(iconesAlerta[nome]);
+            if (Valor(5) is IDictionary iconesContorno && iconesContorno.Contains(nome))
+                return GeometriaDe(iconesContorno[nome]);
+            if (Valor(4) is IDictionary icones && icones.Contains(nome))
+                return GeometriaDe(icones[nome]);
+            return null;
+        });
+
+        /// <summary>
+        /// A Geometry as it is; text read as path data (null when it cannot be read).
+        /// </summary>
+        private static Avalonia.Media.Geometry GeometriaDe(object desenho)
+        {
+            if (desenho is Avalonia.Media.Geometry geometria) return geometria;
+            if (desenho is not string texto || string.IsNullOrWhiteSpace(texto)) return null;
+            try
+            {
+                return Avalonia.Media.Geometry.Parse(texto);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
     }
 
     public static class VeiculoExtensions

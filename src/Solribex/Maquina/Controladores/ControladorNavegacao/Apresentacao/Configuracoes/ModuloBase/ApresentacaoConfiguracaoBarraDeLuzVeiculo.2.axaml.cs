@@ -77,7 +77,7 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
             var overlay = new Border();
             grid.Children.Add(overlay);
             overlay.Background = new ImmutableSolidColorBrush(0xFF132E41);
-            overlay.Effect = Effect.Parse("blur(30)");
+            overlay.Effect = Avalonia.Media.Effect.Parse("blur(30)");
             overlay.Height = 800;
             overlay.Opacity = 80;
             overlay.Width = 1280;
@@ -114,11 +114,11 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
 
             var closeButton = new VButton();
             panel.Children.Add(closeButton);
-            // The command is resolved by element name. If nothing named SalvarPopUp resolves from
-            // this tree, the button has no command to run.
+            // The command comes from the dialog host that shows this tree, SalvarPopUp. A binding
+            // by element name built in code has no name scope to resolve it in.
             closeButton.Bind(Button.CommandProperty, new Binding
             {
-                ElementName = "SalvarPopUp",
+                RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor) { AncestorType = typeof(Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.DialogHost) },
                 Path = "CloseDialogCommand"
             });
             closeButton.Height = 70;

@@ -61,7 +61,7 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
 			grid.Children.Add(new Border
 			{
 				Background = new ImmutableSolidColorBrush(0xFF132E41),
-				Effect = Effect.Parse("blur(30)"),
+				Effect = Avalonia.Media.Effect.Parse("blur(30)"),
 				Height = 800,
 				Opacity = 80,
 				Width = 1280
@@ -80,10 +80,9 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
 				VTextVerticalAlignment = VerticalAlignment.Center,
 				Width = 350
 			};
-			// The command comes from the element named "ErroPopUp", resolved by name in the scope
-			// where this grid ends up. If no element of that name is found there, the button has
-			// no command and does not close the dialog.
-			botaoFechar.Bind(Button.CommandProperty, new Binding("CloseDialogCommand") { ElementName = "ErroPopUp" });
+			// The command comes from the dialog host that shows this grid, ErroPopUp. A binding by
+			// element name built in code has no name scope to resolve it in.
+			botaoFechar.Bind(Button.CommandProperty, new Binding("CloseDialogCommand") { RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor) { AncestorType = typeof(DialogHost) } });
 
 			grid.Children.Add(new Border
 			{
