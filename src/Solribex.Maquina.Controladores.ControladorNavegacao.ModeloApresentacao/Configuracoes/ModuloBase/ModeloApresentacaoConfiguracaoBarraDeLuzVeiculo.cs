@@ -22,7 +22,6 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao
             StackPanelTelaShift = NavegacaoHost.TelaShift;
             StackPanelTelaShiftLivre = NavegacaoHost.TelaShiftLivre;
             ComandoSalvar = new Comando(Salvar);
-            ComandoVoltar = new Comando(VoltarConfiguracoes);
             ComandoVoltarNavegacao = new Comando(() =>
             {
                 Descartar();
@@ -59,9 +58,6 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao
         public bool IsSalvarEnabled => PodeSalvar;
 
         public ICommand ComandoSalvar { get; }
-
-        /// <summary>Back to the settings menu of the machine kind.</summary>
-        public ICommand ComandoVoltar { get; }
 
         /// <summary>"Fechar" of the not-saved pop-up: drops the changes and goes back.</summary>
         public ICommand ComandoVoltarNavegacao { get; }

@@ -22,12 +22,13 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
     private static Action<ApresentacaoConfiguracaoBarraDeLuzVeiculo> populateDelegate;
 
     /// <summary>
-    /// Loads ApresentacaoConfiguracaoBarraDeLuzVeiculo.axaml onto the screen through the XAML
-    /// compiler's own loader.
+    /// Loads ApresentacaoConfiguracaoBarraDeLuzVeiculo.axaml onto the screen through the
+    /// InitializeComponent(bool) that the XAML compiler generates for it; that loader makes its own
+    /// root service provider.
     /// </summary>
     private static void PopulateComponent(IServiceProvider serviceProvider, ApresentacaoConfiguracaoBarraDeLuzVeiculo e)
     {
-        Avalonia.Markup.Xaml.AvaloniaXamlLoader.Load(serviceProvider, e);
+        e.InitializeComponent(true);
     }
 
     /// <summary>
