@@ -1,11 +1,9 @@
-using System;
 using System.Collections;
 using System.Windows.Input;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Data;
 using Avalonia.Markup.Xaml;
-using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao.Utils;
 
 namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Componentes;
 
@@ -35,10 +33,7 @@ public partial class MenuEsquerdaGuia : UserControl
     public static readonly StyledProperty<bool> MenuEsquerdaVisibleProperty =
         AvaloniaProperty.Register<MenuEsquerdaGuia, bool>(nameof(MenuEsquerdaVisible), defaultBindingMode: BindingMode.TwoWay);
 
-    /// <summary>
-    /// Command of the open button. Unless the host gives one, the button shows the item panel
-    /// (sets MenuEsquerdaVisible).
-    /// </summary>
+    /// <summary>Command of the open button.</summary>
     public static readonly StyledProperty<ICommand> ComandoAbrirMenuEsquerdoProperty =
         AvaloniaProperty.Register<MenuEsquerdaGuia, ICommand>(nameof(ComandoAbrirMenuEsquerdo));
 
@@ -53,12 +48,10 @@ public partial class MenuEsquerdaGuia : UserControl
         AvaloniaProperty.Register<MenuEsquerdaGuia, bool>(nameof(BotoesTemPermissao), defaultValue: true);
 
     /// <summary>
-    /// Command of every item button, with the item (a BotaoBarraInfo3D) as parameter. By default it
-    /// runs the item's own Comando.
+    /// Command of every item button, with the item (a BotaoBarraInfo3D) as parameter.
     /// </summary>
     public static readonly StyledProperty<ICommand> PressionarComandoPersonalizadoProperty =
-        AvaloniaProperty.Register<MenuEsquerdaGuia, ICommand>(nameof(PressionarComandoPersonalizado),
-            defaultValue: new ComandoDoBotao());
+        AvaloniaProperty.Register<MenuEsquerdaGuia, ICommand>(nameof(PressionarComandoPersonalizado));
 
     /// <summary>
     /// Side chosen in the border-pass pop-up: -1 left, 0 centre, 1 right. The pop-up's three
@@ -133,24 +126,5 @@ public partial class MenuEsquerdaGuia : UserControl
         // Rows and Columns bind to RowsMenuEsquerdo and ColunasMenuEsquerdo on an ancestor
         // MenuEsquerdaGuia.
         AvaloniaXamlLoader.Load(this);
-        // The fallback open command sits below any value the host sets or binds.
-        SetCurrentValue(ComandoAbrirMenuEsquerdoProperty, new Comando(() => MenuEsquerdaVisible = true));
-    }
-
-    /// <summary>
-    /// Runs the Comando of the BotaoBarraInfo3D it is given, when that command can run.
-    /// </summary>
-    private sealed class ComandoDoBotao : ICommand
-    {
-        public event EventHandler CanExecuteChanged { add { } remove { } }
-
-        public bool CanExecute(object parameter) => true;
-
-        public void Execute(object parameter)
-        {
-            var comando = (parameter as BotaoBarraInfo3D)?.Comando;
-            if (comando != null && comando.CanExecute(null))
-                comando.Execute(null);
-        }
     }
 }

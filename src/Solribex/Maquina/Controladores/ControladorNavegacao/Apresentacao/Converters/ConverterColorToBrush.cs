@@ -30,7 +30,9 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Conve
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            if (value is SolidColorBrush brush)
+            // Any solid brush maps back, also the immutable ones (Brushes.*, brushes parsed from
+            // text) that are not SolidColorBrush.
+            if (value is ISolidColorBrush brush)
             {
                 var c = brush.Color;
                 return Color.FromArgb(c.A, c.R, c.G, c.B);
