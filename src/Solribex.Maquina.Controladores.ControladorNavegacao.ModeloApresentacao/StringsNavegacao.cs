@@ -22,7 +22,7 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao
         public static string MediaPrioridade { get; } = "Média prioridade";
         public static string Mostrar { get; } = "Mostrar";
         public static string Ocultar { get; } = "Ocultar";
-        public static string RealinhamentoAutoCM { get; } = "Realinhamento automático (cm)";
+        public static string RealinhamentoAutoCM { get; } = "Realinhamento auto (cm)";
         public static string Salvar { get; } = "Salvar";
         public static string Secao { get; } = "Seção";
         public static string Selecionar { get; } = "Selecionar";

@@ -59,6 +59,15 @@ public class ConvertersTests
     [AvaloniaFact]
     public void ArredondamentosETextos_ComSeusRamosNulos()
     {
+        // Under a comma culture: the texts that promise a dot must keep it; the Km text follows the culture.
+        var cultura = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
+        try { ArredondamentosETextos(); }
+        finally { CultureInfo.CurrentCulture = cultura; }
+    }
+
+    private static void ArredondamentosETextos()
+    {
         Assert.Equal("12.3%", C(G.PercentToStringConverter, new Percent(12.345f)));
         Assert.Equal("0.0%", C(G.PercentToStringConverter, null));
         Assert.Equal(3.14f, C(G.HectareToFloatConverter, new Hectare(3.14159f)));
@@ -82,15 +91,8 @@ public class ConvertersTests
         Assert.Equal(0f, C(G.KilometerToFloatConverter, null));
         Assert.Equal(7.01f, C(G.FloatKilometerToFloatConverter, 7.0089f));
         Assert.Equal(0f, C(G.FloatKilometerToFloatConverter, null));
-        var cultura = CultureInfo.CurrentCulture;
-        try
-        {
-            // The Km text follows the current culture (comment), the null text does not.
-            CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
-            Assert.Equal("12,35 Km", C(G.KilometerToStringConverter, new Kilometre(12.346f)));
-            Assert.Equal("0.0 km", C(G.KilometerToStringConverter, null));
-        }
-        finally { CultureInfo.CurrentCulture = cultura; }
+        Assert.Equal("12,35 Km", C(G.KilometerToStringConverter, new Kilometre(12.346f)));
+        Assert.Equal("0.0 km", C(G.KilometerToStringConverter, null));
 
         Assert.Equal(12.3f, C(G.FloatMeterToFloatCentimeterConverter, 0.1234f));
         Assert.Equal(2.5f, C(G.FloatAbsoluteConverter, -2.5f));
