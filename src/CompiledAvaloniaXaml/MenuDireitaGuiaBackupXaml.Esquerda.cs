@@ -4,9 +4,7 @@ using Avalonia.Data;
 using Avalonia.Data.Core;
 using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Markup.Xaml.Templates;
-using Avalonia.Markup.Xaml.XamlIl.Runtime;
 using Avalonia.Media;
-using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao.Utils;
 
 namespace CompiledAvaloniaXaml
 {
@@ -43,15 +41,13 @@ namespace CompiledAvaloniaXaml
             public static object Build_7(IServiceProvider serviceProvider) => new MenuDireitaGuiaBuilder.BoolGroupButtonConverter();
 
             /// <summary>PopupBufferBordaduraTemplate: the border-pass pop-up of BuildLayout.</summary>
-            public static object Build_8(IServiceProvider serviceProvider) =>
-                new DataTemplate { Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(BuildLayout, serviceProvider) };
+            public static object Build_8(IServiceProvider serviceProvider) => MenuDireitaGuiaBuilder.DialogTemplate(BuildLayout, serviceProvider);
 
             /// <summary>
             /// PopupSetaBandeira. No file holds its content, so in its plainest form it shows the
             /// content the dialog is opened with.
             /// </summary>
-            public static object Build_10(IServiceProvider serviceProvider) =>
-                new DataTemplate { Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(BuildSetaBandeira, serviceProvider) };
+            public static object Build_10(IServiceProvider serviceProvider) => MenuDireitaGuiaBuilder.DialogTemplate(BuildSetaBandeira, serviceProvider);
 
             private static object BuildSetaBandeira(IServiceProvider serviceProvider)
             {
@@ -69,42 +65,21 @@ namespace CompiledAvaloniaXaml
         }
 
         /// <summary>
-        /// The properties of BotaoBarraInfo3D that LayoutClosure.BuildGuideButton binds.
+        /// The properties of BotaoBarraInfo3D that LayoutClosure.BuildGuideButton binds: the same
+        /// ones the right menu's button (MenuDireitaGuiaBuilder.Build) reads.
         /// </summary>
         private static partial class XamlIlHelpers
         {
-            private static IPropertyInfo Guia<T>(string nome, Func<BotaoBarraInfo3D, T> ler, Action<BotaoBarraInfo3D, T> escrever) =>
-                new ClrPropertyInfo(nome, o => ler((BotaoBarraInfo3D)o), (o, v) => escrever((BotaoBarraInfo3D)o, (T)v), typeof(T));
-
-            public static IPropertyInfo GuideCommandProperty() =>
-                Guia(nameof(BotaoBarraInfo3D.Comando), b => b.Comando, (b, v) => b.Comando = v);
-
-            public static IPropertyInfo GuideEnabledProperty() =>
-                Guia(nameof(BotaoBarraInfo3D.Habilitado), b => b.Habilitado, (b, v) => b.Habilitado = v);
-
-            public static IPropertyInfo GuideVisibleProperty() =>
-                Guia(nameof(BotaoBarraInfo3D.Visivel), b => b.Visivel, (b, v) => b.Visivel = v);
-
-            public static IPropertyInfo GuideFontSizeProperty() =>
-                Guia(nameof(BotaoBarraInfo3D.TamanhoFonte), b => b.TamanhoFonte, (b, v) => b.TamanhoFonte = v);
-
-            public static IPropertyInfo GuideIconHeightProperty() =>
-                Guia(nameof(BotaoBarraInfo3D.AlturaIcone), b => b.AlturaIcone, (b, v) => b.AlturaIcone = v);
-
-            public static IPropertyInfo GuideIconWidthProperty() =>
-                Guia(nameof(BotaoBarraInfo3D.LarguraIcone), b => b.LarguraIcone, (b, v) => b.LarguraIcone = v);
-
-            public static IPropertyInfo GuideIconMarginProperty() =>
-                Guia(nameof(BotaoBarraInfo3D.MargemIcone), b => b.MargemIcone, (b, v) => b.MargemIcone = v);
-
-            public static IPropertyInfo GuideIconProperty() =>
-                Guia(nameof(BotaoBarraInfo3D.Icone), b => b.Icone, (b, v) => b.Icone = v);
-
-            public static IPropertyInfo GuideTextProperty() =>
-                Guia(nameof(BotaoBarraInfo3D.Texto), b => b.Texto, (b, v) => b.Texto = v);
-
-            public static IPropertyInfo GuideTextMarginProperty() =>
-                Guia(nameof(BotaoBarraInfo3D.MargemTexto), b => b.MargemTexto, (b, v) => b.MargemTexto = v);
+            public static IPropertyInfo GuideCommandProperty() => ol();
+            public static IPropertyInfo GuideEnabledProperty() => op();
+            public static IPropertyInfo GuideVisibleProperty() => os();
+            public static IPropertyInfo GuideFontSizeProperty() => ou();
+            public static IPropertyInfo GuideIconHeightProperty() => ow();
+            public static IPropertyInfo GuideIconWidthProperty() => pa();
+            public static IPropertyInfo GuideIconMarginProperty() => oy();
+            public static IPropertyInfo GuideIconProperty() => pc();
+            public static IPropertyInfo GuideTextProperty() => pe();
+            public static IPropertyInfo GuideTextMarginProperty() => pg();
         }
     }
 }

@@ -545,21 +545,12 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Conve
         });
 
         /// <summary>
-        /// A Geometry as it is; text read as path data (null when it cannot be read).
+        /// A Geometry as it is; text read as path data by StringToGeometryConverter (null when it
+        /// cannot be read).
         /// </summary>
-        private static Avalonia.Media.Geometry GeometriaDe(object desenho)
-        {
-            if (desenho is Avalonia.Media.Geometry geometria) return geometria;
-            if (desenho is not string texto || string.IsNullOrWhiteSpace(texto)) return null;
-            try
-            {
-                return Avalonia.Media.Geometry.Parse(texto);
-            }
-            catch (Exception)
-            {
-                return null;
-            }
-        }
+        private static Avalonia.Media.Geometry GeometriaDe(object desenho) =>
+            desenho as Avalonia.Media.Geometry ??
+            (Avalonia.Media.Geometry)StringToGeometryConverter.Convert(desenho as string, typeof(Avalonia.Media.Geometry), null, CultureInfo.InvariantCulture);
     }
 
     public static class VeiculoExtensions
