@@ -20,10 +20,6 @@ namespace Solribex.Maquina.Cadastro.ServicoAplicacao.DominioCapacidade.ModuloBas
         private string nome;
         private bool isVisible = true;
 
-        public ShapeCurva()
-        {
-        }
-
         public ShapeCurva(string nome, bool isVisible = true)
         {
             this.nome = nome;

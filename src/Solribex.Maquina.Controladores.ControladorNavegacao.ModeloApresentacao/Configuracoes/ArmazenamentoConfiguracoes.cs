@@ -25,25 +25,16 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao
 
     /// <summary>
     /// Reads and writes the settings file <see cref="NomeArquivo"/> in <see cref="Pasta"/>. The folder
-    /// defaults to the environment variable SOLRIBEX_CONFIGURACOES, else to
-    /// ApplicationData/Solribex/ControladorNavegacao.
+    /// defaults to ApplicationData/Solribex/ControladorNavegacao.
     /// </summary>
     public static class ArmazenamentoConfiguracoes
     {
-        public const string VariavelAmbiente = "SOLRIBEX_CONFIGURACOES";
         public const string NomeArquivo = "configuracoes-veiculo.json";
 
-        public static string Pasta { get; set; } = PastaPadrao();
+        public static string Pasta { get; set; } =
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Solribex", "ControladorNavegacao");
 
         public static string CaminhoArquivo => Path.Combine(Pasta, NomeArquivo);
-
-        public static string PastaPadrao()
-        {
-            var pasta = Environment.GetEnvironmentVariable(VariavelAmbiente);
-            return string.IsNullOrEmpty(pasta)
-                ? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Solribex", "ControladorNavegacao")
-                : pasta;
-        }
 
         /// <summary>The values stored last; defaults when there is no (readable) file.</summary>
         public static ConfiguracoesVeiculo Carregar()

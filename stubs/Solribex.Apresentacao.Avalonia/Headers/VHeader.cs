@@ -1,5 +1,5 @@
 // Stand-in for the maker's UI kit (Solribex.Apresentacao.Avalonia): replaces the kit's VHeader,
-// the screens' top bar: an icon part (a logo button) on the left and the first / second texts.
+// the screens' top bar: an icon part (a logo button) on the left and the first text.
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
@@ -17,7 +17,6 @@ public class VHeader : TemplatedControl
     public static readonly StyledProperty<double> VIconsPartWidthProperty = AvaloniaProperty.Register<VHeader, double>(nameof(VIconsPartWidth), 264);
     public static readonly StyledProperty<double> VTextsWidthProperty = AvaloniaProperty.Register<VHeader, double>(nameof(VTextsWidth), double.NaN);
     public static readonly StyledProperty<string> VFirstTextProperty = AvaloniaProperty.Register<VHeader, string>(nameof(VFirstText));
-    public static readonly StyledProperty<string> VSecondTextProperty = AvaloniaProperty.Register<VHeader, string>(nameof(VSecondText));
     public static readonly StyledProperty<IBrush> VFirstTextForegroundProperty = AvaloniaProperty.Register<VHeader, IBrush>(nameof(VFirstTextForeground));
     public static readonly StyledProperty<IBrush> VTextsForegroundProperty = AvaloniaProperty.Register<VHeader, IBrush>(nameof(VTextsForeground), Brushes.White);
     public static readonly StyledProperty<double> VTextsFontSizeProperty = AvaloniaProperty.Register<VHeader, double>(nameof(VTextsFontSize), 32);
@@ -41,8 +40,6 @@ public class VHeader : TemplatedControl
     public double VIconsPartWidth { get => GetValue(VIconsPartWidthProperty); set => SetValue(VIconsPartWidthProperty, value); }
     public double VTextsWidth { get => GetValue(VTextsWidthProperty); set => SetValue(VTextsWidthProperty, value); }
     public string VFirstText { get => GetValue(VFirstTextProperty); set => SetValue(VFirstTextProperty, value); }
-    /// <summary>Not set by the project's screens; kept so VIsSecondTextVisible has a text to show.</summary>
-    public string VSecondText { get => GetValue(VSecondTextProperty); set => SetValue(VSecondTextProperty, value); }
     /// <summary>Colour of the first text; VTextsForeground when not set.</summary>
     public IBrush VFirstTextForeground { get => GetValue(VFirstTextForegroundProperty); set => SetValue(VFirstTextForegroundProperty, value); }
     public IBrush VTextsForeground { get => GetValue(VTextsForegroundProperty); set => SetValue(VTextsForegroundProperty, value); }
@@ -59,7 +56,7 @@ public class VHeader : TemplatedControl
     public VerticalAlignment VButtonIconOneVerticalAlignment { get => GetValue(VButtonIconOneVerticalAlignmentProperty); set => SetValue(VButtonIconOneVerticalAlignmentProperty, value); }
 
     private VButton LogoButton;
-    private TextBlock FirstTextBlock, SecondTextBlock;
+    private TextBlock FirstTextBlock;
 
     private Control Build()
     {
@@ -96,10 +93,7 @@ public class VHeader : TemplatedControl
         var texts = new StackPanel { Orientation = Orientation.Horizontal, Spacing = 16, HorizontalAlignment = HorizontalAlignment.Center, VerticalAlignment = VerticalAlignment.Center };
         Grid.SetColumn(texts, 1);
         FirstTextBlock = Text(VFirstTextProperty, VIsFirstTextVisibleProperty);
-        SecondTextBlock = Text(VSecondTextProperty, VIsSecondTextVisibleProperty);
-        SecondTextBlock.Bind(TextBlock.ForegroundProperty, this.GetObservable(VTextsForegroundProperty));
         texts.Children.Add(FirstTextBlock);
-        texts.Children.Add(SecondTextBlock);
         grid.Children.Add(texts);
         UpdateColours();
         return root;

@@ -1,5 +1,5 @@
 // Stand-in for the maker's UI kit (Solribex.Apresentacao.Avalonia): replaces the kit's generic
-// screen base classes Preview.UserControl<TModelo, TParametro[, TRetorno]>. A screen is built with
+// screen base classes Preview.UserControl<TModelo, TParametro, TRetorno>. A screen is built with
 // its view model (TModelo), which becomes its DataContext. TParametro / TRetorno are the host's
 // navigation parameter and result types; this stand-in does not use them.
 namespace Solribex.Apresentacao.Avalonia.Preview;
@@ -22,16 +22,4 @@ public class UserControl<TModelo, TParametro, TRetorno> : global::Avalonia.Contr
 
     /// <summary>The same object as <see cref="ModeloApresentacao"/>.</summary>
     public TModelo VViewModel => ModeloApresentacao;
-}
-
-public class UserControl<TModelo, TParametro> : UserControl<TModelo, TParametro, object>
-    where TModelo : class, new()
-{
-    public UserControl()
-    {
-    }
-
-    public UserControl(TModelo modelo) : base(modelo)
-    {
-    }
 }

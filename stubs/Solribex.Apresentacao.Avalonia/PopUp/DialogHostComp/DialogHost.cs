@@ -22,8 +22,6 @@ public class DialogHost : Control
         AvaloniaProperty.Register<DialogHost, string>(nameof(Identifier));
     public static readonly StyledProperty<IBrush> BackgroundProperty =
         AvaloniaProperty.Register<DialogHost, IBrush>(nameof(Background));
-    public static readonly DirectProperty<DialogHost, ICommand> OpenDialogCommandProperty =
-        AvaloniaProperty.RegisterDirect<DialogHost, ICommand>(nameof(OpenDialogCommand), o => o.OpenDialogCommand);
     public static readonly DirectProperty<DialogHost, ICommand> CloseDialogCommandProperty =
         AvaloniaProperty.RegisterDirect<DialogHost, ICommand>(nameof(CloseDialogCommand), o => o.CloseDialogCommand);
 

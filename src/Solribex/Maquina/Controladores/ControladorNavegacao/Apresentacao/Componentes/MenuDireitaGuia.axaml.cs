@@ -141,15 +141,6 @@ public partial class MenuDireitaGuia : UserControl
         set => SetValue(ModeloControladorVeiculoProperty, value);
     }
 
-    public static readonly StyledProperty<bool> ZerarDadosBordaduraProperty =
-        AvaloniaProperty.Register<MenuDireitaGuia, bool>(nameof(ZerarDadosBordadura));
-
-    public bool ZerarDadosBordadura
-    {
-        get => GetValue(ZerarDadosBordaduraProperty);
-        set => SetValue(ZerarDadosBordaduraProperty, value);
-    }
-
     /// <summary>Saved-lines pop-up: when true the hidden lines are listed (and Mostrar replaces Ocultar).</summary>
     public static readonly StyledProperty<bool> ExibirLinhasOcultasProperty =
         AvaloniaProperty.Register<MenuDireitaGuia, bool>(nameof(ExibirLinhasOcultas));
@@ -236,15 +227,6 @@ public partial class MenuDireitaGuia : UserControl
     {
         get => GetValue(ComandoRealinharZeroProperty);
         set => SetValue(ComandoRealinharZeroProperty, value);
-    }
-
-    public static readonly StyledProperty<ICommand> ComandoFecharRealinharProperty =
-        AvaloniaProperty.Register<MenuDireitaGuia, ICommand>(nameof(ComandoFecharRealinhar));
-
-    public ICommand ComandoFecharRealinhar
-    {
-        get => GetValue(ComandoFecharRealinharProperty);
-        set => SetValue(ComandoFecharRealinharProperty, value);
     }
 
     /// <summary>Criar of the border-pass pop-up.</summary>
