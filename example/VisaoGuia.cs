@@ -1,7 +1,10 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows.Input;
 using Avalonia.Controls;
+using Avalonia.VisualTree;
+using Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp;
 using Solribex.Maquina.Cadastro.ServicoAplicacao.DominioCapacidade.ModuloBase.Trabalhos.Dados;
 using Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Componentes;
 using Solribex.Maquina.Controladores.ControladorNavegacao.ModeloApresentacao.Utils;
@@ -12,16 +15,24 @@ namespace Example;
 /// <summary>
 /// The guidance view as the host fills it: the indicator bar, the left menu and the right menu
 /// (MenuDireitaGuia, or MenuDireitaGuiaBackup in its place), with sample values and commands that
-/// write what they did to the console.
+/// write what they did to the console. As the host does, "Linhas" and "Bordadura" open the menus'
+/// saved-lines and border-pass pop-ups by the Identifier of their dialog hosts.
 /// </summary>
 public static class VisaoGuia
 {
-    private sealed class Escrever(string oQue) : ICommand
+    private sealed class Escrever(string oQue, Control menu = null) : ICommand
     {
         public event EventHandler CanExecuteChanged { add { } remove { } }
         public bool CanExecute(object parameter) => true;
-        public void Execute(object parameter) => Console.WriteLine($"comando: {oQue} {parameter}");
+        public void Execute(object parameter)
+        {
+            if (menu != null && parameter is BotaoBarraInfo3D { Texto: "Bordadura" }) Abrir(menu, "PopupBufferBordadura").Execute(null);
+            else Console.WriteLine($"comando: {oQue} {parameter}");
+        }
     }
+
+    private static Comando Abrir(Control menu, string identificador) => new(() =>
+        menu.GetVisualDescendants().OfType<DialogHost>().First(d => d.Identifier == identificador).IsOpen = true);
 
     private static ObservableCollection<BotaoBarraInfo3D> Botoes(params string[] textos)
     {
@@ -49,18 +60,19 @@ public static class VisaoGuia
         var esquerdo = new MenuEsquerdaGuia
         {
             BotoesShownMenuEsquerda = Botoes("Linha AB", "Curva", "Bordadura", "Pivô"),
-            PressionarComandoPersonalizado = new Escrever("item do menu esquerdo"),
             ComandoIniciarBordadura = new Escrever("iniciar bordadura")
         };
+        esquerdo.PressionarComandoPersonalizado = new Escrever("item do menu esquerdo", esquerdo);
         esquerdo.ComandoAbrirMenuEsquerdo = new Comando(() => esquerdo.MenuEsquerdaVisible = !esquerdo.MenuEsquerdaVisible);
 
+        var botoesDireita = Botoes("Linhas", "Bordadura", "Gravar", "Pausar");
         Control direito;
         if (backup)
         {
             var menu = new MenuDireitaGuiaBackup
             {
                 ModeloControladorVeiculo = modelo,
-                BotoesShownMenuDireita = Botoes("Gravar", "Pausar", "Linhas", "Ajustes"),
+                BotoesShownMenuDireita = botoesDireita,
                 ShowDistanceToLine = 1,
                 ComandoRealinharEsquerda = new Escrever("realinhar à esquerda"),
                 ComandoRealinharCentro = new Escrever("realinhar ao centro"),
@@ -80,7 +92,7 @@ public static class VisaoGuia
             var menu = new MenuDireitaGuia
             {
                 ModeloControladorVeiculo = modelo,
-                BotoesShownMenuDireita = Botoes("Gravar", "Pausar", "Linhas", "Ajustes"),
+                BotoesShownMenuDireita = botoesDireita,
                 ShowDistanceToLine = true,
                 ShowCurvaLivreAutomatica = true,
                 ComandoRealinharEsquerda = new Escrever("realinhar à esquerda"),
@@ -95,6 +107,9 @@ public static class VisaoGuia
             menu.ComandoAbrirRealinhar = new Comando(() => menu.MenuRealinharVisible = !menu.MenuRealinharVisible);
             direito = menu;
         }
+
+        botoesDireita[0].Comando = Abrir(direito, "PopupGerenciarAb");
+        botoesDireita[1].Comando = Abrir(direito, "PopupBufferBordadura");
 
         var grade = new Grid { RowDefinitions = new RowDefinitions("100,*") };
         grade.Children.Add(indicadores);
