@@ -26,13 +26,13 @@ public static class VisaoGuia
         public bool CanExecute(object parameter) => true;
         public void Execute(object parameter)
         {
-            if (menu != null && parameter is BotaoBarraInfo3D { Texto: "Bordadura" }) Abrir(menu, "PopupBufferBordadura").Execute(null);
+            if (menu != null && parameter is BotaoBarraInfo3D { Texto: "Bordadura" }) Abrir(menu, "PopupBufferBordadura");
             else Console.WriteLine($"comando: {oQue} {parameter}");
         }
     }
 
-    private static Comando Abrir(Control menu, string identificador) => new(() =>
-        menu.GetVisualDescendants().OfType<DialogHost>().First(d => d.Identifier == identificador).IsOpen = true);
+    private static void Abrir(Control menu, string identificador) =>
+        menu.GetVisualDescendants().OfType<DialogHost>().First(d => d.Identifier == identificador).IsOpen = true;
 
     private static ObservableCollection<BotaoBarraInfo3D> Botoes(params string[] textos)
     {
@@ -108,8 +108,8 @@ public static class VisaoGuia
             direito = menu;
         }
 
-        botoesDireita[0].Comando = Abrir(direito, "PopupGerenciarAb");
-        botoesDireita[1].Comando = Abrir(direito, "PopupBufferBordadura");
+        botoesDireita[0].Comando = new Comando(() => Abrir(direito, "PopupGerenciarAb"));
+        botoesDireita[1].Comando = new Comando(() => Abrir(direito, "PopupBufferBordadura"));
 
         var grade = new Grid { RowDefinitions = new RowDefinitions("100,*") };
         grade.Children.Add(indicadores);
