@@ -149,6 +149,17 @@ public class GuiaTests
         Assert.Single(acao.Execucoes);
         menu.MenuDireitaVisible = false;
         Bordadura(janela, menu, () => menu.BufferSelecionado, iniciar);
+
+        // The saved-lines list selects and writes back the model's CurvaSelecionada.
+        var modelo = menu.ModeloControladorVeiculo;
+        var popUp = Nomeado<DialogHost>(menu, "PopupGerenciarAb");
+        popUp.IsOpen = true;
+        janela.UpdateLayout();
+        var lista = Nomeado<ListBox>(popUp, "BoxLinhasGuardadas");
+        janela.Clicar(lista.Achar<ListBoxItem>(i => i.IsVisible));
+        Assert.Equal("Linha A", modelo.CurvaSelecionada?.Nome);
+        modelo.CurvaSelecionada = modelo.ControladorNavegacao.BoxLinhasGuardadas[1];
+        Assert.Same(modelo.CurvaSelecionada, lista.SelectedItem);
     }
 
     [AvaloniaFact]
