@@ -80,7 +80,7 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
             overlay.Background = new ImmutableSolidColorBrush(0xFF132E41);
             overlay.Effect = Avalonia.Media.Effect.Parse("blur(30)");
             overlay.Height = 800;
-            overlay.Opacity = 80;
+            overlay.Opacity = 0.8;
             overlay.Width = 1280;
 
             // The card is added after the overlay, so it draws on top. With a fixed size and no

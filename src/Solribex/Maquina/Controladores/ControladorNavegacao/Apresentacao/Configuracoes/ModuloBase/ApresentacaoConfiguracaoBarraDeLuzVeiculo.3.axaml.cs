@@ -63,7 +63,7 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
 				Background = new ImmutableSolidColorBrush(0xFF132E41),
 				Effect = Avalonia.Media.Effect.Parse("blur(30)"),
 				Height = 800,
-				Opacity = 80,
+				Opacity = 0.8,
 				Width = 1280
 			});
 
