@@ -35,17 +35,17 @@ namespace CompiledAvaloniaXaml
     {
         /// <summary>
         /// Adds to x the style that gives MenuDireitaGuiaBackup its template
-        /// (ContentBuilder.BuildMenuDireitaRoot) and, in that style's own resources, the pop-up
+        /// (MenuDireitaGuiaBackupBuilder.BuildMenuDireitaRoot) and, in that style's own resources, the pop-up
         /// templates that tree looks up: PopupGerenciarAbTemplate (saved lines,
-        /// ContentBuilder.BuildMenuDireitaGuiaBackup), PopupBufferBordaduraTemplate (border pass,
-        /// ContentBuilder.BuildStyles) and PopupSetaBandeira (the left menu's). The template's
+        /// MenuDireitaGuiaBackupBuilder.BuildPopupGerenciarAb), PopupBufferBordaduraTemplate (border pass,
+        /// MenuDireitaGuiaBackupBuilder.BuildPopupBufferBordadura) and PopupSetaBandeira (the left menu's). The template's
         /// static lookups start at this style, so these win over MenuDireitaGuia's pop-ups under
         /// the same keys in x.Resources; the icons and BoolGroupButtonConverter come from
         /// x.Resources, so PopulateRightGuideStyles must have filled the same x.
         /// </summary>
         public static void PopulateRightGuideBackupStyles(IServiceProvider serviceProvider, Styles x)
         {
-            var ct = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { ax.Singleton }, BaseUriDireita);
+            var ct = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { RightGuideNamespaces.Singleton }, BaseUriDireita);
             ct.RootObject = x;
             ct.IntermediateRoot = x;
             ct.PushParent(x);
@@ -53,18 +53,18 @@ namespace CompiledAvaloniaXaml
             ct.PushParent(style);
             var resources = (ResourceDictionary)style.Resources;
             resources.AddDeferred("PopupGerenciarAbTemplate", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>(
-                s => MenuDireitaGuiaBuilder.DialogTemplate(ContentBuilder.BuildMenuDireitaGuiaBackup, s), ct));
+                s => MenuDireitaGuiaBuilder.DialogTemplate(MenuDireitaGuiaBackupBuilder.BuildPopupGerenciarAb, s), ct));
             resources.AddDeferred("PopupBufferBordaduraTemplate", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>(
-                s => MenuDireitaGuiaBuilder.DialogTemplate(ContentBuilder.BuildStyles, s), ct));
-            // The flag pop-up is the left menu's (LayoutClosure.Build_10): no tree of its own.
+                s => MenuDireitaGuiaBuilder.DialogTemplate(MenuDireitaGuiaBackupBuilder.BuildPopupBufferBordadura, s), ct));
+            // The flag pop-up is the left menu's (MenuEsquerdaGuiaBuilder.BuildPopupSetaBandeiraTemplate): no tree of its own.
             resources.AddDeferred("PopupSetaBandeira", XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>(
-                s => LayoutClosure.Build_10(s), ct));
+                s => MenuEsquerdaGuiaBuilder.BuildPopupSetaBandeiraTemplate(s), ct));
             // BuildMenuDireitaRoot reads the base URI of its images from its provider, so it is
             // given a context of this file around the template's own provider.
             style.Add(new Setter(TemplatedControl.TemplateProperty, new ControlTemplate
             {
                 Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<Control>(
-                    s => ContentBuilder.BuildMenuDireitaRoot(CreateContext(s)), ct)
+                    s => MenuDireitaGuiaBackupBuilder.BuildMenuDireitaRoot(CreateContext(s)), ct)
             }));
             ct.PopParent();
             x.Add(style);
@@ -74,22 +74,22 @@ namespace CompiledAvaloniaXaml
         private partial class MenuDireitaGuiaBuilder
         {
             /// <summary>Blank placeholder icons: IconDireitoMenuDireito, IconCheck, the four realign icons and CurvaLivreIcon.</summary>
-            public static object Build_1(IServiceProvider serviceProvider) => new StreamGeometry();
-            public static object Build_2(IServiceProvider serviceProvider) => new StreamGeometry();
-            public static object Build_3(IServiceProvider serviceProvider) => new StreamGeometry();
-            public static object Build_4(IServiceProvider serviceProvider) => new StreamGeometry();
-            public static object Build_5(IServiceProvider serviceProvider) => new StreamGeometry();
-            public static object Build_6(IServiceProvider serviceProvider) => new StreamGeometry();
-            public static object Build_7(IServiceProvider serviceProvider) => new StreamGeometry();
+            public static object BuildIconDireitoMenuDireito(IServiceProvider serviceProvider) => new StreamGeometry();
+            public static object BuildIconCheck(IServiceProvider serviceProvider) => new StreamGeometry();
+            public static object BuildRealinharEsquerda(IServiceProvider serviceProvider) => new StreamGeometry();
+            public static object BuildRealinharCentro(IServiceProvider serviceProvider) => new StreamGeometry();
+            public static object BuildRealinharPontoZero(IServiceProvider serviceProvider) => new StreamGeometry();
+            public static object BuildRealinharDireita(IServiceProvider serviceProvider) => new StreamGeometry();
+            public static object BuildCurvaLivreIcon(IServiceProvider serviceProvider) => new StreamGeometry();
 
             /// <summary>The BoolGroupButtonConverter resource.</summary>
-            public static object Build_8(IServiceProvider serviceProvider) => new BoolGroupButtonConverter();
+            public static object BuildBoolGroupButtonConverter(IServiceProvider serviceProvider) => new BoolGroupButtonConverter();
 
             /// <summary>PopupGerenciarAbTemplate: the saved-lines pop-up.</summary>
-            public static object Build_9(IServiceProvider serviceProvider) => DialogTemplate(BuildMenuDireitaGuiaTree, serviceProvider);
+            public static object BuildPopupGerenciarAbTemplate(IServiceProvider serviceProvider) => DialogTemplate(BuildPopupGerenciarAb, serviceProvider);
 
             /// <summary>PopupBufferBordaduraTemplate: the border-pass pop-up.</summary>
-            public static object Build_13(IServiceProvider serviceProvider) => DialogTemplate(BuildContent, serviceProvider);
+            public static object BuildPopupBufferBordaduraTemplate(IServiceProvider serviceProvider) => DialogTemplate(BuildPopupBufferBordadura, serviceProvider);
 
             /// <summary>
             /// A pop-up template for a DialogHost: each build runs the builder with a fresh name
@@ -103,7 +103,7 @@ namespace CompiledAvaloniaXaml
             /// Items panel of the action panel: the UniformGrid of MenuDireitaGuia.axaml, whose
             /// columns and rows follow ColunasMenuDireito and RowsMenuDireito.
             /// </summary>
-            public static object BuildContent2(IServiceProvider serviceProvider)
+            public static object BuildBotoesItemsPanel(IServiceProvider serviceProvider)
             {
                 var grade = new UniformGrid
                 {
@@ -124,13 +124,13 @@ namespace CompiledAvaloniaXaml
                     .Build());
 
             /// <summary>Items panel of the saved-lines list.</summary>
-            public static object Build_11(IServiceProvider serviceProvider) => new StackPanel();
+            public static object BuildLinhasItemsPanel(IServiceProvider serviceProvider) => new StackPanel();
 
             /// <summary>
             /// One saved line: its name, in a Border of class LinhaItemBorder and a TextBlock of
             /// class TextItemBorder (the classes the list's selected-state styles look for).
             /// </summary>
-            public static object Build_12(IServiceProvider serviceProvider)
+            public static object BuildLinhaItemTemplate(IServiceProvider serviceProvider)
             {
                 var nome = new TextBlock
                 {
@@ -168,13 +168,13 @@ namespace CompiledAvaloniaXaml
             }
         }
 
-        private partial class ContentBuilder
+        private partial class MenuDireitaGuiaBackupBuilder
         {
             /// <summary>
             /// Items panel of MenuDireitaGuiaBackup's action panel: a UniformGrid whose columns
             /// follow ColunasMenuDireito (0 lets the grid choose).
             /// </summary>
-            public static object BuildContent(IServiceProvider serviceProvider)
+            public static object BuildBotoesItemsPanel(IServiceProvider serviceProvider)
             {
                 var grade = new UniformGrid
                 {
@@ -187,9 +187,9 @@ namespace CompiledAvaloniaXaml
             }
 
             /// <summary>Items panel and item of the saved-lines list, as on MenuDireitaGuia.</summary>
-            public static object BuildItemsPanel(IServiceProvider serviceProvider) => MenuDireitaGuiaBuilder.Build_11(serviceProvider);
+            public static object BuildLinhasItemsPanel(IServiceProvider serviceProvider) => MenuDireitaGuiaBuilder.BuildLinhasItemsPanel(serviceProvider);
 
-            public static object BuildItemTemplate(IServiceProvider serviceProvider) => MenuDireitaGuiaBuilder.Build_12(serviceProvider);
+            public static object BuildLinhaItemTemplate(IServiceProvider serviceProvider) => MenuDireitaGuiaBuilder.BuildLinhaItemTemplate(serviceProvider);
         }
 
         /// <summary>
@@ -199,63 +199,60 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         private static partial class XamlIlHelpers
         {
-            private static IPropertyInfo _nl, _nn, _nq, _nw, _od, _og, _pj, _pm, _po, _pq, _pt, _pw;
-            private static IPropertyInfo _ol, _op, _os, _ou, _ow, _oy, _pa, _pc, _pe, _pg;
+            private static IPropertyInfo _controladorNavegacao, _boxLinhasGuardadas, _curvaSelecionada, _bindings, _dados, _gravandoLinha, _curvaLivreAutomatica, _distanciaLinha, _setaDirecao, _setaVisivel, _setaDistancia, _setaAngulo;
+            private static IPropertyInfo _comando, _habilitado, _visivel, _tamanhoFonte, _alturaIcone, _margemIcone, _larguraIcone, _icone, _texto, _margemTexto;
 
             private static IPropertyInfo PropriedadeDireita<T>(string nome, Func<T, object> ler, Action<T, object> escrever, Type tipo) =>
                 new ClrPropertyInfo(nome, o => ler((T)o), (o, v) => escrever((T)o, v), tipo);
 
             // ModeloControlador and what hangs from it.
-            public static IPropertyInfo nl() => _nl ??= PropriedadeDireita<ModeloControlador>(nameof(ModeloControlador.ControladorNavegacao),
+            public static IPropertyInfo ControladorNavegacaoPropertyInfo() => _controladorNavegacao ??= PropriedadeDireita<ModeloControlador>(nameof(ModeloControlador.ControladorNavegacao),
                 o => o.ControladorNavegacao, (o, v) => o.ControladorNavegacao = (ModeloControladorNavegacao)v, typeof(ModeloControladorNavegacao));
-            public static IPropertyInfo nn() => _nn ??= PropriedadeDireita<ModeloControladorNavegacao>(nameof(ModeloControladorNavegacao.BoxLinhasGuardadas),
+            public static IPropertyInfo BoxLinhasGuardadasPropertyInfo() => _boxLinhasGuardadas ??= PropriedadeDireita<ModeloControladorNavegacao>(nameof(ModeloControladorNavegacao.BoxLinhasGuardadas),
                 o => o.BoxLinhasGuardadas, (o, v) => o.BoxLinhasGuardadas = (ObservableCollection<ShapeCurva>)v, typeof(ObservableCollection<ShapeCurva>));
-            public static IPropertyInfo nq() => _nq ??= PropriedadeDireita<ModeloControlador>(nameof(ModeloControlador.CurvaSelecionada),
+            public static IPropertyInfo CurvaSelecionadaPropertyInfo() => _curvaSelecionada ??= PropriedadeDireita<ModeloControlador>(nameof(ModeloControlador.CurvaSelecionada),
                 o => o.CurvaSelecionada, (o, v) => o.CurvaSelecionada = (ShapeCurva)v, typeof(ShapeCurva));
-            public static IPropertyInfo od() => _od ??= PropriedadeDireita<ModeloControlador>(nameof(ModeloControlador.Dados),
+            public static IPropertyInfo ModeloControladorDadosPropertyInfo() => _dados ??= PropriedadeDireita<ModeloControlador>(nameof(ModeloControlador.Dados),
                 o => o.Dados, (o, v) => o.Dados = (DadosControladorNavegacao)v, typeof(DadosControladorNavegacao));
-            public static IPropertyInfo og() => _og ??= PropriedadeDireita<DadosControladorNavegacao>(nameof(DadosControladorNavegacao.GravandoLinha),
+            public static IPropertyInfo GravandoLinhaPropertyInfo() => _gravandoLinha ??= PropriedadeDireita<DadosControladorNavegacao>(nameof(DadosControladorNavegacao.GravandoLinha),
                 o => o.GravandoLinha, (o, v) => o.GravandoLinha = (bool)v, typeof(bool));
-            public static IPropertyInfo pj() => _pj ??= PropriedadeDireita<DadosControladorNavegacao>(nameof(DadosControladorNavegacao.CurvaLivreAutomatica),
+            public static IPropertyInfo CurvaLivreAutomaticaPropertyInfo() => _curvaLivreAutomatica ??= PropriedadeDireita<DadosControladorNavegacao>(nameof(DadosControladorNavegacao.CurvaLivreAutomatica),
                 o => o.CurvaLivreAutomatica, (o, v) => o.CurvaLivreAutomatica = (bool)v, typeof(bool));
-            public static IPropertyInfo pm() => _pm ??= PropriedadeDireita<DadosControladorNavegacao>(nameof(DadosControladorNavegacao.DistanciaLinha),
+            public static IPropertyInfo DistanciaLinhaPropertyInfo() => _distanciaLinha ??= PropriedadeDireita<DadosControladorNavegacao>(nameof(DadosControladorNavegacao.DistanciaLinha),
                 o => o.DistanciaLinha, (o, v) => o.DistanciaLinha = (float)v, typeof(float));
-            public static IPropertyInfo po() => _po ??= PropriedadeDireita<ModeloControlador>(nameof(ModeloControlador.SetaDirecao),
+            public static IPropertyInfo SetaDirecaoPropertyInfo() => _setaDirecao ??= PropriedadeDireita<ModeloControlador>(nameof(ModeloControlador.SetaDirecao),
                 o => o.SetaDirecao, (o, v) => o.SetaDirecao = (ModeloSetaDirecao)v, typeof(ModeloSetaDirecao));
-            public static IPropertyInfo pq() => _pq ??= PropriedadeDireita<ModeloSetaDirecao>(nameof(ModeloSetaDirecao.Visivel),
+            public static IPropertyInfo SetaDirecaoVisivelPropertyInfo() => _setaVisivel ??= PropriedadeDireita<ModeloSetaDirecao>(nameof(ModeloSetaDirecao.Visivel),
                 o => o.Visivel, (o, v) => o.Visivel = (bool)v, typeof(bool));
-            public static IPropertyInfo pt() => _pt ??= PropriedadeDireita<ModeloSetaDirecao>(nameof(ModeloSetaDirecao.Distancia),
+            public static IPropertyInfo SetaDirecaoDistanciaPropertyInfo() => _setaDistancia ??= PropriedadeDireita<ModeloSetaDirecao>(nameof(ModeloSetaDirecao.Distancia),
                 o => o.Distancia, (o, v) => o.Distancia = (float)v, typeof(float));
-            public static IPropertyInfo pw() => _pw ??= PropriedadeDireita<ModeloSetaDirecao>(nameof(ModeloSetaDirecao.Angulo),
+            public static IPropertyInfo SetaDirecaoAnguloPropertyInfo() => _setaAngulo ??= PropriedadeDireita<ModeloSetaDirecao>(nameof(ModeloSetaDirecao.Angulo),
                 o => o.Angulo, (o, v) => o.Angulo = (double)v, typeof(double));
 
-            public static IPropertyInfo ModeloControladorDadosPropertyInfo() => od();
-            public static IPropertyInfo DistanciaLinhaPropertyInfo() => pm();
-
             /// <summary>The target of a binding inside a MultiBinding: its Bindings list.</summary>
-            public static IPropertyInfo nw() => _nw ??= new ClrPropertyInfo(nameof(MultiBinding.Bindings),
+            public static IPropertyInfo MultiBindingBindingsPropertyInfo() => _bindings ??= new ClrPropertyInfo(nameof(MultiBinding.Bindings),
                 o => ((MultiBinding)o).Bindings, null, typeof(IList<BindingBase>));
 
-            // A menu button's BotaoBarraInfo3D.
-            public static IPropertyInfo ol() => _ol ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.Comando),
+            // A menu button's BotaoBarraInfo3D (BuildButton of the right menu, BuildGuideButton of the left).
+            public static IPropertyInfo GuideCommandProperty() => _comando ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.Comando),
                 o => o.Comando, (o, v) => o.Comando = (System.Windows.Input.ICommand)v, typeof(System.Windows.Input.ICommand));
-            public static IPropertyInfo op() => _op ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.Habilitado),
+            public static IPropertyInfo GuideEnabledProperty() => _habilitado ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.Habilitado),
                 o => o.Habilitado, (o, v) => o.Habilitado = (bool)v, typeof(bool));
-            public static IPropertyInfo os() => _os ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.Visivel),
+            public static IPropertyInfo GuideVisibleProperty() => _visivel ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.Visivel),
                 o => o.Visivel, (o, v) => o.Visivel = (bool)v, typeof(bool));
-            public static IPropertyInfo ou() => _ou ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.TamanhoFonte),
+            public static IPropertyInfo GuideFontSizeProperty() => _tamanhoFonte ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.TamanhoFonte),
                 o => o.TamanhoFonte, (o, v) => o.TamanhoFonte = (double)v, typeof(double));
-            public static IPropertyInfo ow() => _ow ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.AlturaIcone),
+            public static IPropertyInfo GuideIconHeightProperty() => _alturaIcone ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.AlturaIcone),
                 o => o.AlturaIcone, (o, v) => o.AlturaIcone = (double)v, typeof(double));
-            public static IPropertyInfo oy() => _oy ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.MargemIcone),
+            public static IPropertyInfo GuideIconMarginProperty() => _margemIcone ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.MargemIcone),
                 o => o.MargemIcone, (o, v) => o.MargemIcone = (string)v, typeof(string));
-            public static IPropertyInfo pa() => _pa ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.LarguraIcone),
+            public static IPropertyInfo GuideIconWidthProperty() => _larguraIcone ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.LarguraIcone),
                 o => o.LarguraIcone, (o, v) => o.LarguraIcone = (double)v, typeof(double));
-            public static IPropertyInfo pc() => _pc ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.Icone),
+            public static IPropertyInfo GuideIconProperty() => _icone ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.Icone),
                 o => o.Icone, (o, v) => o.Icone = (string)v, typeof(string));
-            public static IPropertyInfo pe() => _pe ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.Texto),
+            public static IPropertyInfo GuideTextProperty() => _texto ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.Texto),
                 o => o.Texto, (o, v) => o.Texto = (string)v, typeof(string));
-            public static IPropertyInfo pg() => _pg ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.MargemTexto),
+            public static IPropertyInfo GuideTextMarginProperty() => _margemTexto ??= PropriedadeDireita<BotaoBarraInfo3D>(nameof(BotaoBarraInfo3D.MargemTexto),
                 o => o.MargemTexto, (o, v) => o.MargemTexto = (string)v, typeof(string));
         }
 
@@ -267,15 +264,15 @@ namespace CompiledAvaloniaXaml
         private static partial class XamlDynamicSetters
         {
             /// <summary>VToggleButton.VNormalIconOne.</summary>
-            public static void re(VToggleButton instance, BindingPriority priority, object value) => DefinirOuVincular(instance, VToggleButton.VNormalIconOneProperty, priority, value);
+            public static void SetToggleNormalIcon(VToggleButton instance, BindingPriority priority, object value) => DefinirOuVincular(instance, VToggleButton.VNormalIconOneProperty, priority, value);
             /// <summary>VToggleButton.VPressedIconOne.</summary>
-            public static void rf(VToggleButton instance, BindingPriority priority, object value) => DefinirOuVincular(instance, VToggleButton.VPressedIconOneProperty, priority, value);
+            public static void SetTogglePressedIcon(VToggleButton instance, BindingPriority priority, object value) => DefinirOuVincular(instance, VToggleButton.VPressedIconOneProperty, priority, value);
             /// <summary>VButton.VNormalIconOne.</summary>
-            public static void rg(VButton instance, BindingPriority priority, object value) => DefinirOuVincular(instance, VButton.VNormalIconOneProperty, priority, value);
+            public static void SetButtonNormalIcon(VButton instance, BindingPriority priority, object value) => DefinirOuVincular(instance, VButton.VNormalIconOneProperty, priority, value);
             /// <summary>VButton.VPressedIconOne.</summary>
-            public static void rh(VButton instance, BindingPriority priority, object value) => DefinirOuVincular(instance, VButton.VPressedIconOneProperty, priority, value);
+            public static void SetButtonPressedIcon(VButton instance, BindingPriority priority, object value) => DefinirOuVincular(instance, VButton.VPressedIconOneProperty, priority, value);
             /// <summary>DialogHost.DialogContentTemplate.</summary>
-            public static void ri(DialogHost instance, BindingPriority priority, object value) => DefinirOuVincular(instance, DialogHost.DialogContentTemplateProperty, priority, value);
+            public static void SetDialogContentTemplate(DialogHost instance, BindingPriority priority, object value) => DefinirOuVincular(instance, DialogHost.DialogContentTemplateProperty, priority, value);
 
             private static void DefinirOuVincular(AvaloniaObject instance, AvaloniaProperty property, BindingPriority priority, object value)
             {

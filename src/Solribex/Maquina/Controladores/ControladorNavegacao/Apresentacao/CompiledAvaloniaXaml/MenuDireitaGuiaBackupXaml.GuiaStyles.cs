@@ -6,7 +6,7 @@ namespace CompiledAvaloniaXaml
         public static void PopulateRightGuideStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles x)
         {
             var ct = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] {
-            ax.Singleton,
+            RightGuideNamespaces.Singleton,
         }, "avares://Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao/Componentes/MenuDireitaGuia.axaml");
             ct.RootObject = x;
             ct.IntermediateRoot = x;
@@ -25,45 +25,45 @@ namespace CompiledAvaloniaXaml
             // so the lookup resolves against this file's context.
             resources.AddDeferred("IconDireitoMenuDireito", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return MenuDireitaGuiaBuilder.Build_1(s);
+                return MenuDireitaGuiaBuilder.BuildIconDireitoMenuDireito(s);
             }, ct));
             resources.AddDeferred("IconCheck", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return MenuDireitaGuiaBuilder.Build_2(s);
+                return MenuDireitaGuiaBuilder.BuildIconCheck(s);
             }, ct));
             resources.AddDeferred("RealinharEsquerda", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return MenuDireitaGuiaBuilder.Build_3(s);
+                return MenuDireitaGuiaBuilder.BuildRealinharEsquerda(s);
             }, ct));
             resources.AddDeferred("RealinharCentro", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return MenuDireitaGuiaBuilder.Build_4(s);
+                return MenuDireitaGuiaBuilder.BuildRealinharCentro(s);
             }, ct));
             resources.AddDeferred("RealinharPontoZero", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return MenuDireitaGuiaBuilder.Build_5(s);
+                return MenuDireitaGuiaBuilder.BuildRealinharPontoZero(s);
             }, ct));
             resources.AddDeferred("RealinharDireita", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return MenuDireitaGuiaBuilder.Build_6(s);
+                return MenuDireitaGuiaBuilder.BuildRealinharDireita(s);
             }, ct));
             resources.AddDeferred("CurvaLivreIcon", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return MenuDireitaGuiaBuilder.Build_7(s);
+                return MenuDireitaGuiaBuilder.BuildCurvaLivreIcon(s);
             }, ct));
             resources.AddDeferred("BoolGroupButtonConverter", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return MenuDireitaGuiaBuilder.Build_8(s);
+                return MenuDireitaGuiaBuilder.BuildBoolGroupButtonConverter(s);
             }, ct));
             resources.AddDeferred("PopupGerenciarAbTemplate", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return MenuDireitaGuiaBuilder.Build_9(s);
+                return MenuDireitaGuiaBuilder.BuildPopupGerenciarAbTemplate(s);
             }, ct));
             // The right menu registers ten keys, matching the capacity reserved above. Adding or
             // removing a resource here should change that count too.
             resources.AddDeferred("PopupBufferBordaduraTemplate", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return MenuDireitaGuiaBuilder.Build_13(s);
+                return MenuDireitaGuiaBuilder.BuildPopupBufferBordaduraTemplate(s);
             }, ct));
             // A style chosen by type applies to every MenuDireitaGuia instance in scope, not only
             // one named control.
@@ -82,7 +82,7 @@ namespace CompiledAvaloniaXaml
             // fresh tree from BuildMenuDireitaGuiaTree2 instead of sharing one control instance.
             template.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>((global::System.IServiceProvider s) =>
             {
-                return MenuDireitaGuiaBuilder.BuildMenuDireitaGuiaTree2(s);
+                return MenuDireitaGuiaBuilder.BuildMenuDireitaGuiaTree(s);
             }, ct);
             ct.PopParent();
             // The template is assigned to the setter only after its own PopParent, so the template
@@ -124,7 +124,7 @@ namespace CompiledAvaloniaXaml
         public static void PopulateLeftGuideStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles x)
         {
             var ct = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] {
-            az.Singleton,
+            LeftGuideNamespaces.Singleton,
         }, "avares://Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao/Componentes/MenuEsquerdaGuia.axaml");
             ct.RootObject = x;
             ct.IntermediateRoot = x;
@@ -135,41 +135,41 @@ namespace CompiledAvaloniaXaml
             var resources = (global::Avalonia.Controls.ResourceDictionary)x.Resources;
             resources.AddDeferred("IconDireitoMenuDireito", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return LayoutClosure.Build_1(s);
+                return MenuEsquerdaGuiaBuilder.BuildIconDireitoMenuDireito(s);
             }, ct));
             resources.AddDeferred("IconCheck", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return LayoutClosure.Build_2(s);
+                return MenuEsquerdaGuiaBuilder.BuildIconCheck(s);
             }, ct));
             resources.AddDeferred("RealinharEsquerda", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return LayoutClosure.Build_3(s);
+                return MenuEsquerdaGuiaBuilder.BuildRealinharEsquerda(s);
             }, ct));
             resources.AddDeferred("RealinharCentro", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return LayoutClosure.Build_4(s);
+                return MenuEsquerdaGuiaBuilder.BuildRealinharCentro(s);
             }, ct));
             resources.AddDeferred("RealinharPontoZero", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return LayoutClosure.Build_5(s);
+                return MenuEsquerdaGuiaBuilder.BuildRealinharPontoZero(s);
             }, ct));
             resources.AddDeferred("RealinharDireita", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return LayoutClosure.Build_6(s);
+                return MenuEsquerdaGuiaBuilder.BuildRealinharDireita(s);
             }, ct));
             // The converter is created lazily here too, so the left and right menus each get their
             // own instance from their own factory.
             resources.AddDeferred("BoolGroupButtonConverter", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return LayoutClosure.Build_7(s);
+                return MenuEsquerdaGuiaBuilder.BuildBoolGroupButtonConverter(s);
             }, ct));
             resources.AddDeferred("PopupBufferBordaduraTemplate", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return LayoutClosure.Build_8(s);
+                return MenuEsquerdaGuiaBuilder.BuildPopupBufferBordaduraTemplate(s);
             }, ct));
             resources.AddDeferred("PopupSetaBandeira", global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<object>((global::System.IServiceProvider s) =>
             {
-                return LayoutClosure.Build_10(s);
+                return MenuEsquerdaGuiaBuilder.BuildPopupSetaBandeiraTemplate(s);
             }, ct));
             var style = new global::Avalonia.Styling.Style();
             ct.PushParent(style);
@@ -185,7 +185,7 @@ namespace CompiledAvaloniaXaml
             // templated.
             template.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV2<global::Avalonia.Controls.Control>((global::System.IServiceProvider s) =>
             {
-                return LayoutClosure.BuildRoot(s);
+                return MenuEsquerdaGuiaBuilder.BuildRoot(s);
             }, ct);
             ct.PopParent();
             setter.Value = template;

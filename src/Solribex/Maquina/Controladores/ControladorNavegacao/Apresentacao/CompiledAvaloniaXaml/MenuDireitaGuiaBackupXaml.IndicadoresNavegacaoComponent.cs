@@ -21,9 +21,9 @@ public partial class MenuDireitaGuiaBackupXaml
 {
     private const string IndicadoresUri = @"avares://Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao/Componentes/IndicadoresNavegacaoComponent.axaml";
 
-    public static unsafe void PopulateStyles(IServiceProvider serviceProvider, Styles styles)
+    public static unsafe void PopulateIndicatorStyles(IServiceProvider serviceProvider, Styles styles)
     {
-        var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { ServiceSingletonHolder.Singleton }, IndicadoresUri);
+        var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { IndicatorNamespaces.Singleton }, IndicadoresUri);
         context.RootObject = styles;
         context.IntermediateRoot = styles;
 
@@ -57,7 +57,7 @@ public partial class MenuDireitaGuiaBackupXaml
         componentStyle.Selector = Selectors.OfType(null, typeof(IndicadoresNavegacaoComponent));
         var template = new ControlTemplate();
         template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>(
-            (nint)(delegate*<IServiceProvider, object>)&XamlClosure_1.BuildIndicatorGrid,
+            (nint)(delegate*<IServiceProvider, object>)&IndicadoresNavegacaoBuilder.BuildIndicatorGrid,
             context);
         componentStyle.Add(new Setter(TemplatedControl.TemplateProperty, template));
         styles.Add(componentStyle);
@@ -69,20 +69,20 @@ public partial class MenuDireitaGuiaBackupXaml
         context.AvaloniaNameScope.Complete();
     }
 
-    public static Styles BuildStyles(IServiceProvider serviceProvider)
+    public static Styles BuildIndicatorStyles(IServiceProvider serviceProvider)
     {
         var styles = new Styles();
-        PopulateStyles(serviceProvider, styles);
+        PopulateIndicatorStyles(serviceProvider, styles);
         return styles;
     }
 
     /// <summary>Namespaces of the indicator styles.</summary>
-    private sealed class ServiceSingletonHolder : NamespacesXml
+    private sealed class IndicatorNamespaces : NamespacesXml
     {
-        public static readonly ServiceSingletonHolder Singleton = new ServiceSingletonHolder();
+        public static readonly IndicatorNamespaces Singleton = new IndicatorNamespaces();
     }
 
-    private static class XamlClosure_1
+    private static class IndicadoresNavegacaoBuilder
     {
         private static Styles indicadores;
 

@@ -28,7 +28,7 @@ namespace CompiledAvaloniaXaml
     {
         private partial class MenuDireitaGuiaBuilder
         {
-            public static unsafe object BuildMenuDireitaGuiaTree2(IServiceProvider serviceProvider)
+            public static unsafe object BuildMenuDireitaGuiaTree(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
                 // Every local value and binding here uses Template priority, so style setters and
@@ -118,10 +118,10 @@ namespace CompiledAvaloniaXaml
                     SetBrush(button, VButton.VIconPressedForegroundProperty, 2986607620u);
                     SetBrush(button, VButton.VNormalBackgroundProperty, 2986607620u);
                     SetBrush(button, VButton.VNormalBorderBrushProperty, 4282627803u);
-                    XamlDynamicSetters.rg(button, priority, ProvideStaticResource(VButton.VNormalIconOneProperty, iconKey));
+                    XamlDynamicSetters.SetButtonNormalIcon(button, priority, ProvideStaticResource(VButton.VNormalIconOneProperty, iconKey));
                     SetBrush(button, VButton.VPressedBackgroundProperty, 4282627803u);
                     SetBrush(button, VButton.VPressedBorderBrushProperty, 4282627803u);
-                    XamlDynamicSetters.rh(button, priority, ProvideStaticResource(VButton.VPressedIconOneProperty, iconKey));
+                    XamlDynamicSetters.SetButtonPressedIcon(button, priority, ProvideStaticResource(VButton.VPressedIconOneProperty, iconKey));
                     button.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Stretch, priority);
                     button.SetValue(Layoutable.WidthProperty, 120d, priority);
                 }
@@ -184,9 +184,9 @@ namespace CompiledAvaloniaXaml
                 var menuButtonVisible = new MultiBinding();
                 context.PushParent(menuButtonVisible);
                 menuButtonVisible.Converter = BoolConverters.And;
-                menuButtonVisible.Bindings.Add(ProvideCompiled(XamlIlHelpers.nw(),
+                menuButtonVisible.Bindings.Add(ProvideCompiled(XamlIlHelpers.MultiBindingBindingsPropertyInfo(),
                     FromMenu(MenuDireitaGuia.BotaoMenuDireitaVisibleProperty).Build()));
-                menuButtonVisible.Bindings.Add(ProvideCompiled(XamlIlHelpers.nw(),
+                menuButtonVisible.Bindings.Add(ProvideCompiled(XamlIlHelpers.MultiBindingBindingsPropertyInfo(),
                     new CompiledBindingPathBuilder()
                         .Not()
                         .VisualAncestor(typeof(MenuDireitaGuia), 0)
@@ -195,7 +195,7 @@ namespace CompiledAvaloniaXaml
                 // This looks up the dialog host by the name registered further down in this same
                 // name scope. If that Name or registration is renamed or removed, this input no
                 // longer resolves to the dialog's IsOpen state.
-                menuButtonVisible.Bindings.Add(ProvideCompiled(XamlIlHelpers.nw(),
+                menuButtonVisible.Bindings.Add(ProvideCompiled(XamlIlHelpers.MultiBindingBindingsPropertyInfo(),
                     new CompiledBindingPathBuilder()
                         .Not()
                         .VisualAncestor(typeof(MenuDireitaGuia), 0)
@@ -204,7 +204,7 @@ namespace CompiledAvaloniaXaml
                         .Build()));
                 // This depends on the "PopupBufferBordadura" registration in the same way as the
                 // input above.
-                menuButtonVisible.Bindings.Add(ProvideCompiled(XamlIlHelpers.nw(),
+                menuButtonVisible.Bindings.Add(ProvideCompiled(XamlIlHelpers.MultiBindingBindingsPropertyInfo(),
                     new CompiledBindingPathBuilder()
                         .Not()
                         .VisualAncestor(typeof(MenuDireitaGuia), 0)
@@ -253,10 +253,10 @@ namespace CompiledAvaloniaXaml
 
                 var itemsPanel = new ItemsPanelTemplate();
                 context.PushParent(itemsPanel);
-                // The items panel is built lazily by BuildContent2 each time the template is
+                // The items panel is built lazily by BuildBotoesItemsPanel each time the template is
                 // instantiated, not once at this point.
                 itemsPanel.Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>(
-                    (nint)(delegate*<IServiceProvider, object>)(&BuildContent2), (IServiceProvider)context);
+                    (nint)(delegate*<IServiceProvider, object>)(&BuildBotoesItemsPanel), (IServiceProvider)context);
                 context.PopParent();
                 itemsControl.SetValue(ItemsControl.ItemsPanelProperty, itemsPanel, priority);
 
@@ -279,7 +279,7 @@ namespace CompiledAvaloniaXaml
                 // type fall back to default presentation.
                 itemTemplate.DataType = typeof(BotaoBarraInfo3D);
                 itemTemplate.Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>(
-                    (nint)(delegate*<IServiceProvider, object>)(&Build), (IServiceProvider)context);
+                    (nint)(delegate*<IServiceProvider, object>)(&BuildButton), (IServiceProvider)context);
                 context.PopParent();
                 itemsControl.SetValue(ItemsControl.ItemTemplateProperty, itemTemplate, priority);
                 context.PopParent();
@@ -296,8 +296,8 @@ namespace CompiledAvaloniaXaml
                 // the view-model path. The last property on that path must be settable.
                 BindCompiled(curvaLivreToggle, ToggleButton.IsCheckedProperty,
                     FromMenu(MenuDireitaGuia.ModeloControladorVeiculoProperty)
-                        .Property(XamlIlHelpers.od(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
-                        .Property(XamlIlHelpers.pj(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
+                        .Property(XamlIlHelpers.ModeloControladorDadosPropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
+                        .Property(XamlIlHelpers.CurvaLivreAutomaticaPropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
                         .Build());
                 // The toggle is forced to be enabled and hit-testable even when the menu's enabled
                 // state changes.
@@ -316,10 +316,10 @@ namespace CompiledAvaloniaXaml
                 SetBrush(curvaLivreToggle, VToggleButton.VIconPressedForegroundProperty, 4285988254u);
                 SetBrush(curvaLivreToggle, VToggleButton.VNormalBackgroundProperty, 4278190080u);
                 SetBrush(curvaLivreToggle, VToggleButton.VNormalBorderBrushProperty, 4293002771u);
-                XamlDynamicSetters.re(curvaLivreToggle, priority, ProvideStaticResource(VToggleButton.VNormalIconOneProperty, "CurvaLivreIcon"));
+                XamlDynamicSetters.SetToggleNormalIcon(curvaLivreToggle, priority, ProvideStaticResource(VToggleButton.VNormalIconOneProperty, "CurvaLivreIcon"));
                 SetBrush(curvaLivreToggle, VToggleButton.VPressedBackgroundProperty, 4278190080u);
                 SetBrush(curvaLivreToggle, VToggleButton.VPressedBorderBrushProperty, 4285988254u);
-                XamlDynamicSetters.rf(curvaLivreToggle, priority, ProvideStaticResource(VToggleButton.VPressedIconOneProperty, "CurvaLivreIcon"));
+                XamlDynamicSetters.SetTogglePressedIcon(curvaLivreToggle, priority, ProvideStaticResource(VToggleButton.VPressedIconOneProperty, "CurvaLivreIcon"));
                 curvaLivreToggle.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Bottom, priority);
                 curvaLivreToggle.SetValue(Layoutable.WidthProperty, 120d, priority);
                 context.PopParent();
@@ -346,8 +346,8 @@ namespace CompiledAvaloniaXaml
                 // displayed as "12.3 m".
                 BindCompiled(distanceText, TextBlock.TextProperty,
                     FromMenu(MenuDireitaGuia.ModeloControladorVeiculoProperty)
-                        .Property(XamlIlHelpers.od(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
-                        .Property(XamlIlHelpers.pm(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
+                        .Property(XamlIlHelpers.ModeloControladorDadosPropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
+                        .Property(XamlIlHelpers.DistanciaLinhaPropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
                         .Build(),
                     "{0:F1} m");
                 context.PopParent();
@@ -498,8 +498,8 @@ namespace CompiledAvaloniaXaml
                 // it is hidden whenever that value is false.
                 BindCompiled(trafegoBorder, Visual.IsVisibleProperty,
                     FromMenu(MenuDireitaGuia.ModeloControladorVeiculoProperty)
-                        .Property(XamlIlHelpers.po(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
-                        .Property(XamlIlHelpers.pq(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
+                        .Property(XamlIlHelpers.SetaDirecaoPropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
+                        .Property(XamlIlHelpers.SetaDirecaoVisivelPropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
                         .Build());
                 // The top margin of -5 pushes the panel slightly past the top edge, so its square
                 // top corners stay off-screen.
@@ -526,8 +526,8 @@ namespace CompiledAvaloniaXaml
                 // is displayed as "3.1 m".
                 BindCompiled(posicaoText, TextBlock.TextProperty,
                     FromMenu(MenuDireitaGuia.ModeloControladorVeiculoProperty)
-                        .Property(XamlIlHelpers.po(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
-                        .Property(XamlIlHelpers.pt(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
+                        .Property(XamlIlHelpers.SetaDirecaoPropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
+                        .Property(XamlIlHelpers.SetaDirecaoDistanciaPropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
                         .Build(),
                     "{0:F1} m");
                 posicaoText.SetValue(TextBlock.TextAlignmentProperty, TextAlignment.Center, priority);
@@ -562,8 +562,8 @@ namespace CompiledAvaloniaXaml
                 context.PushParent(setaRotation);
                 BindCompiled(setaRotation, RotateTransform.AngleProperty,
                     FromMenu(MenuDireitaGuia.ModeloControladorVeiculoProperty)
-                        .Property(XamlIlHelpers.po(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
-                        .Property(XamlIlHelpers.pw(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
+                        .Property(XamlIlHelpers.SetaDirecaoPropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
+                        .Property(XamlIlHelpers.SetaDirecaoAnguloPropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
                         .Build());
                 context.PopParent();
                 setaTransform.Children.Add(setaRotation);
@@ -616,7 +616,7 @@ namespace CompiledAvaloniaXaml
                 context.PushParent(gerenciarAbHost);
                 // The content template is a static resource, so "PopupGerenciarAbTemplate" must be
                 // resolvable when this tree is built.
-                XamlDynamicSetters.ri(gerenciarAbHost, priority, ProvideStaticResource(DialogHost.DialogContentTemplateProperty, "PopupGerenciarAbTemplate"));
+                XamlDynamicSetters.SetDialogContentTemplate(gerenciarAbHost, priority, ProvideStaticResource(DialogHost.DialogContentTemplateProperty, "PopupGerenciarAbTemplate"));
                 gerenciarAbHost.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, priority);
                 gerenciarAbHost.Identifier = "PopupGerenciarAb";
                 gerenciarAbHost.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, priority);
@@ -643,7 +643,7 @@ namespace CompiledAvaloniaXaml
                 ((ISupportInitialize)bufferBordaduraHost).BeginInit();
                 popupGrid.Children.Add(bufferBordaduraHost);
                 context.PushParent(bufferBordaduraHost);
-                XamlDynamicSetters.ri(bufferBordaduraHost, priority, ProvideStaticResource(DialogHost.DialogContentTemplateProperty, "PopupBufferBordaduraTemplate"));
+                XamlDynamicSetters.SetDialogContentTemplate(bufferBordaduraHost, priority, ProvideStaticResource(DialogHost.DialogContentTemplateProperty, "PopupBufferBordaduraTemplate"));
                 bufferBordaduraHost.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, priority);
                 bufferBordaduraHost.Identifier = "PopupBufferBordadura";
                 bufferBordaduraHost.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, priority);

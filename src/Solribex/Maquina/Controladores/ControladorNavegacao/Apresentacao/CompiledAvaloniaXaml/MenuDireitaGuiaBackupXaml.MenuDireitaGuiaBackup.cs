@@ -27,7 +27,7 @@ namespace CompiledAvaloniaXaml;
 
 public partial class MenuDireitaGuiaBackupXaml
 {
-    private partial class ContentBuilder
+    private partial class MenuDireitaGuiaBackupBuilder
     {
         /// <summary>
         /// Builds the whole visual tree of the menu by hand. Every SetValue uses Template priority,
@@ -190,9 +190,9 @@ public partial class MenuDireitaGuiaBackupXaml
             // spacing that the column-to-width conversion has to leave room for.
             botoesMenuDireita.SetValue(Layoutable.MarginProperty, new Thickness(37, 0, 37, 0), prioridade);
             botoesMenuDireita.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, prioridade);
-            // The panel is created by BuildContent for each ItemsControl instance, so each
+            // The panel is created by BuildBotoesItemsPanel for each ItemsControl instance, so each
             // instance gets its own panel.
-            botoesMenuDireita.SetValue(ItemsControl.ItemsPanelProperty, new FuncTemplate<Panel>(() => (Panel)BuildContent(e)), prioridade);
+            botoesMenuDireita.SetValue(ItemsControl.ItemsPanelProperty, new FuncTemplate<Panel>(() => (Panel)BuildBotoesItemsPanel(e)), prioridade);
             // This style reaches only the ContentPresenter wrappers that are direct children of
             // the ItemsControl. It spaces the items without touching the buttons themselves.
             botoesMenuDireita.Styles.Add(new Style(s => s.OfType<ItemsControl>().Child().OfType<ContentPresenter>())

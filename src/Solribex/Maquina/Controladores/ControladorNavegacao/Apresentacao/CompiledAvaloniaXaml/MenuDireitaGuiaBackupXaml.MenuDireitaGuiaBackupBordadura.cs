@@ -2,14 +2,14 @@ namespace CompiledAvaloniaXaml
 {
   public partial class MenuDireitaGuiaBackupXaml
   {
-    private partial class ContentBuilder
+    private partial class MenuDireitaGuiaBackupBuilder
     {
       /// <summary>
       /// Builds the whole border-pass dialog in code and returns its root Grid. Children are added
       /// to their parent before their properties are set, and each element is bracketed by
       /// BeginInit and EndInit so its initialisation completes as a unit.
       /// </summary>
-      public static object BuildStyles(global::System.IServiceProvider param)
+      public static object BuildPopupBufferBordadura(global::System.IServiceProvider param)
       {
         // The context carries the parent stack, the name scope and the target property used by the
         // markup extensions below. It is created from the service provider passed in.

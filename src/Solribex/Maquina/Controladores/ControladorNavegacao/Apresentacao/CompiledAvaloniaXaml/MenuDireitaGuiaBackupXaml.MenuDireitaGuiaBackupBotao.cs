@@ -2,7 +2,7 @@ namespace CompiledAvaloniaXaml
 {
     public partial class MenuDireitaGuiaBackupXaml
     {
-        private partial class ContentBuilder
+        private partial class MenuDireitaGuiaBackupBuilder
         {
             private const string SourcePath = @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml";
 
@@ -26,26 +26,26 @@ namespace CompiledAvaloniaXaml
 
                 // Every value in this method uses Template priority, so a local value set on the
                 // button later takes precedence over it.
-                BindTemplateProperty(context, button, global::Avalonia.Controls.Button.CommandProperty, XamlIlHelpers.ol(), 554, null);
+                BindTemplateProperty(context, button, global::Avalonia.Controls.Button.CommandProperty, XamlIlHelpers.GuideCommandProperty(), 554, null);
                 // Height and Width are both 120, so the button stays square; change them together.
                 button.SetValue<double>(global::Avalonia.Layout.Layoutable.HeightProperty, 120d, global::Avalonia.Data.BindingPriority.Template);
-                BindTemplateProperty(context, button, global::Avalonia.Input.InputElement.IsEnabledProperty, XamlIlHelpers.op(), 556, null);
-                BindTemplateProperty(context, button, global::Avalonia.Visual.IsVisibleProperty, XamlIlHelpers.os(), 557, null);
+                BindTemplateProperty(context, button, global::Avalonia.Input.InputElement.IsEnabledProperty, XamlIlHelpers.GuideEnabledProperty(), 556, null);
+                BindTemplateProperty(context, button, global::Avalonia.Visual.IsVisibleProperty, XamlIlHelpers.GuideVisibleProperty(), 557, null);
                 button.SetValue<global::Avalonia.Thickness>(global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VBorderThicknessProperty, new global::Avalonia.Thickness(3d, 3d, 3d, 3d), global::Avalonia.Data.BindingPriority.Template);
                 button.SetValue<global::Avalonia.CornerRadius>(global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VCornerRadiusProperty, new global::Avalonia.CornerRadius(16d, 16d, 16d, 16d), global::Avalonia.Data.BindingPriority.Template);
-                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VFontSizeProperty, XamlIlHelpers.ou(), 560, null);
+                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VFontSizeProperty, XamlIlHelpers.GuideFontSizeProperty(), 560, null);
                 // Two colour values alternate: the normal background and normal foreground swap
                 // roles in the pressed state, so pressing inverts the button. The border brush is
                 // the same colour in both states.
                 SetTemplateBrush(button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VIconNormalForegroundProperty, 4282627803U, 561);
-                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VIconOneHeightProperty, XamlIlHelpers.ow(), 562, null);
+                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VIconOneHeightProperty, XamlIlHelpers.GuideIconHeightProperty(), 562, null);
                 button.SetValue<global::Avalonia.Layout.HorizontalAlignment>(global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VIconOneHorizontalAlignmentProperty, global::Avalonia.Layout.HorizontalAlignment.Center, global::Avalonia.Data.BindingPriority.Template);
                 // The menu item supplies the margin as a string, and the converter turns it into a
                 // Thickness.
-                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VIconOneMarginProperty, XamlIlHelpers.oy(), 564,
+                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VIconOneMarginProperty, XamlIlHelpers.GuideIconMarginProperty(), 564,
                     global::Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Converters.ConvertersGuia.StringToThicknessConverter);
                 button.SetValue<global::Avalonia.Layout.VerticalAlignment>(global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VIconOneVerticalAlignmentProperty, global::Avalonia.Layout.VerticalAlignment.Center, global::Avalonia.Data.BindingPriority.Template);
-                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VIconOneWidthProperty, XamlIlHelpers.pa(), 566, null);
+                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VIconOneWidthProperty, XamlIlHelpers.GuideIconWidthProperty(), 566, null);
                 SetTemplateBrush(button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VIconPressedForegroundProperty, 4279242768U, 567);
                 SetTemplateBrush(button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VNormalBackgroundProperty, 4279242768U, 568);
                 SetTemplateBrush(button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VNormalBorderBrushProperty, 4282627803U, 569);
@@ -53,16 +53,16 @@ namespace CompiledAvaloniaXaml
                 // The normal icon and the pressed icon (line 47) bind to the same source, so the
                 // icon shape does not change when pressed. The string source is converted to a
                 // geometry.
-                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VNormalIconOneProperty, XamlIlHelpers.pc(), 571,
+                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VNormalIconOneProperty, XamlIlHelpers.GuideIconProperty(), 571,
                     global::Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Converters.ConvertersGuia.StringToGeometryConverter);
                 SetTemplateBrush(button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VPressedBackgroundProperty, 4282627803U, 572);
                 SetTemplateBrush(button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VPressedBorderBrushProperty, 4282627803U, 573);
                 SetTemplateBrush(button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VPressedForegroundProperty, 4279242768U, 574);
-                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VPressedIconOneProperty, XamlIlHelpers.pc(), 575,
+                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VPressedIconOneProperty, XamlIlHelpers.GuideIconProperty(), 575,
                     global::Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Converters.ConvertersGuia.StringToGeometryConverter);
-                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VTextProperty, XamlIlHelpers.pe(), 576, null);
+                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VTextProperty, XamlIlHelpers.GuideTextProperty(), 576, null);
                 button.SetValue<global::Avalonia.Layout.HorizontalAlignment>(global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VTextHorizontalAlignmentProperty, global::Avalonia.Layout.HorizontalAlignment.Center, global::Avalonia.Data.BindingPriority.Template);
-                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VTextMarginProperty, XamlIlHelpers.pg(), 578,
+                BindTemplateProperty(context, button, global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VTextMarginProperty, XamlIlHelpers.GuideTextMarginProperty(), 578,
                     global::Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Converters.ConvertersGuia.StringToThicknessConverter);
                 button.SetValue<global::Avalonia.Layout.VerticalAlignment>(global::Solribex.Apresentacao.Avalonia.Buttons.VButton.VTextVerticalAlignmentProperty, global::Avalonia.Layout.VerticalAlignment.Center, global::Avalonia.Data.BindingPriority.Template);
                 button.SetValue<double>(global::Avalonia.Layout.Layoutable.WidthProperty, 120d, global::Avalonia.Data.BindingPriority.Template);

@@ -25,9 +25,9 @@ namespace CompiledAvaloniaXaml
 {
     public partial class MenuDireitaGuiaBackupXaml
     {
-        private partial class ContentBuilder
+        private partial class MenuDireitaGuiaBackupBuilder
         {
-            public static object BuildMenuDireitaGuiaBackup(IServiceProvider serviceProvider)
+            public static object BuildPopupGerenciarAb(IServiceProvider serviceProvider)
             {
                 // An injected name scope is reused if the provider has one, so the names
                 // registered below end up in the scope the host expects.
@@ -219,10 +219,10 @@ namespace CompiledAvaloniaXaml
                 boxLinhasGuardadas.ItemContainerTheme = temaItem;
                 // A fresh items panel is built each time the ListBox asks for one, so instances
                 // are never shared between lists.
-                boxLinhasGuardadas.ItemsPanel = new FuncTemplate<Panel>(() => (Panel)BuildItemsPanel(serviceProvider));
+                boxLinhasGuardadas.ItemsPanel = new FuncTemplate<Panel>(() => (Panel)BuildLinhasItemsPanel(serviceProvider));
                 // The template ignores the item argument. Each element is built the same way, and
                 // its data comes from the DataContext the container passes down.
-                boxLinhasGuardadas.ItemTemplate = new FuncDataTemplate<object>((item, scope) => (Control)BuildItemTemplate(serviceProvider));
+                boxLinhasGuardadas.ItemTemplate = new FuncDataTemplate<object>((item, scope) => (Control)BuildLinhaItemTemplate(serviceProvider));
 
                 var painelBotoes = new StackPanel
                 {

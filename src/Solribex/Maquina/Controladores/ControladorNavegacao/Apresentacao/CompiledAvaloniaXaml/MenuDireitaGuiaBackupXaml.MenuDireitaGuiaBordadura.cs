@@ -11,7 +11,7 @@ namespace CompiledAvaloniaXaml
             /// provider or no name scope is supplied, nameScope ends up null, and the four name
             /// registrations at the end are skipped instead of throwing.
             /// </summary>
-            public static object BuildContent(global::System.IServiceProvider serviceProvider)
+            public static object BuildPopupBufferBordadura(global::System.IServiceProvider serviceProvider)
             {
                 var nameScope = serviceProvider?.GetService(typeof(Avalonia.Controls.INameScope)) as Avalonia.Controls.INameScope;
 

@@ -26,7 +26,7 @@ namespace CompiledAvaloniaXaml
     {
         private partial class MenuDireitaGuiaBuilder
         {
-            public static object BuildMenuDireitaGuiaTree(IServiceProvider serviceProvider)
+            public static object BuildPopupGerenciarAb(IServiceProvider serviceProvider)
             {
                 var nameScope = new NameScope();
 
@@ -175,14 +175,14 @@ namespace CompiledAvaloniaXaml
                     new CompiledBindingPathBuilder()
                         .VisualAncestor(typeof(MenuDireitaGuia), 0)
                         .Property(MenuDireitaGuia.ModeloControladorVeiculoProperty, PropertyInfoAccessorFactory.CreateAvaloniaPropertyAccessor)
-                        .Property(XamlIlHelpers.nl(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
-                        .Property(XamlIlHelpers.nn(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
+                        .Property(XamlIlHelpers.ControladorNavegacaoPropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
+                        .Property(XamlIlHelpers.BoxLinhasGuardadasPropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
                         .Build()));
                 listBox.Bind(SelectingItemsControl.SelectedItemProperty, new CompiledBindingExtension(
                     new CompiledBindingPathBuilder()
                         .VisualAncestor(typeof(MenuDireitaGuia), 0)
                         .Property(MenuDireitaGuia.ModeloControladorVeiculoProperty, PropertyInfoAccessorFactory.CreateAvaloniaPropertyAccessor)
-                        .Property(XamlIlHelpers.nq(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
+                        .Property(XamlIlHelpers.CurvaSelecionadaPropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
                         .Build()));
                 // In Toggle mode, tapping the selected line again deselects it. SelectedIndex then
                 // becomes -1, which turns off every button that uses the enabled binding below.
@@ -278,10 +278,10 @@ namespace CompiledAvaloniaXaml
                 itemTheme.Setters.Add(new Setter(Visual.IsVisibleProperty, itemVisibility));
                 listBox.ItemContainerTheme = itemTheme;
 
-                listBox.ItemsPanel = new FuncTemplate<Panel>(() => (Panel)Build_11(serviceProvider));
+                listBox.ItemsPanel = new FuncTemplate<Panel>(() => (Panel)BuildLinhasItemsPanel(serviceProvider));
                 // The template ignores the item and builds the same tree for every entry. Per-item
                 // content comes from the DataContext, which the container passes down.
-                listBox.ItemTemplate = new FuncDataTemplate<object>((item, scope) => (Control)Build_12(serviceProvider));
+                listBox.ItemTemplate = new FuncDataTemplate<object>((item, scope) => (Control)BuildLinhaItemTemplate(serviceProvider));
 
                 // Action buttons
                 var buttons = new StackPanel
@@ -306,8 +306,8 @@ namespace CompiledAvaloniaXaml
                                 .Not()
                                 .VisualAncestor(typeof(MenuDireitaGuia), 0)
                                 .Property(MenuDireitaGuia.ModeloControladorVeiculoProperty, PropertyInfoAccessorFactory.CreateAvaloniaPropertyAccessor)
-                                .Property(XamlIlHelpers.od(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
-                                .Property(XamlIlHelpers.og(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
+                                .Property(XamlIlHelpers.ModeloControladorDadosPropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
+                                .Property(XamlIlHelpers.GravandoLinhaPropertyInfo(), PropertyInfoAccessorFactory.CreateInpcPropertyAccessor)
                                 .Build()
                         },
                         new CompiledBindingExtension

@@ -22,14 +22,14 @@ namespace CompiledAvaloniaXaml
 {
     public partial class MenuDireitaGuiaBackupXaml
     {
-        private partial class LayoutClosure
+        private partial class MenuEsquerdaGuiaBuilder
         {
             /// <summary>
             /// Builds the headland dialog's visual tree and returns its root grid. The dialog's
             /// bindings reach outside this tree, so it only works when placed inside a
             /// MenuEsquerdaGuia that is itself shown in a DialogHost.
             /// </summary>
-            public static object BuildLayout(IServiceProvider serviceProvider)
+            public static object BuildPopupBufferBordadura(IServiceProvider serviceProvider)
             {
                 var context = CreateContext(serviceProvider);
 

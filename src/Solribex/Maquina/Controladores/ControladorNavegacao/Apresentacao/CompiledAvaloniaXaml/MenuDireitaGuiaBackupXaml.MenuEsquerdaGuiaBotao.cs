@@ -17,7 +17,7 @@ namespace CompiledAvaloniaXaml
 {
     public partial class MenuDireitaGuiaBackupXaml
     {
-        private partial class LayoutClosure
+        private partial class MenuEsquerdaGuiaBuilder
         {
             /// <summary>
             /// Builds one guide button for a template; every binding resolves against the data

@@ -23,7 +23,7 @@ namespace CompiledAvaloniaXaml
         /// </summary>
         private static XamlIlContext.Context<global::Avalonia.Styling.Styles> CreateContext(IServiceProvider serviceProvider)
         {
-            var context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] { ax.Singleton }, BaseUriDireita);
+            var context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] { RightGuideNamespaces.Singleton }, BaseUriDireita);
             if (serviceProvider?.GetService(typeof(IRootObjectProvider)) is IRootObjectProvider root)
                 context.RootObject = root.RootObject as global::Avalonia.Styling.Styles;
             return context;
@@ -101,15 +101,15 @@ namespace CompiledAvaloniaXaml
         }
 
         /// <summary>Namespaces of the right-guide styles.</summary>
-        private sealed class ax : NamespacesXml
+        private sealed class RightGuideNamespaces : NamespacesXml
         {
-            public static readonly ax Singleton = new ax();
+            public static readonly RightGuideNamespaces Singleton = new RightGuideNamespaces();
         }
 
         /// <summary>Namespaces of the left-guide styles.</summary>
-        private sealed class az : NamespacesXml
+        private sealed class LeftGuideNamespaces : NamespacesXml
         {
-            public static readonly az Singleton = new az();
+            public static readonly LeftGuideNamespaces Singleton = new LeftGuideNamespaces();
         }
     }
 }

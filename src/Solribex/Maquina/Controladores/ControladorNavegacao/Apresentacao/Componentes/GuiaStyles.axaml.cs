@@ -13,7 +13,7 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Compo
         public GuiaStyles(IServiceProvider sp = null)
         {
             AvaloniaXamlLoader.Load(sp, this);
-            MenuDireitaGuiaBackupXaml.PopulateStyles(sp, this);
+            MenuDireitaGuiaBackupXaml.PopulateIndicatorStyles(sp, this);
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Compo
 {
     /// <summary>
     /// The right-guide styles (included by VeiculoStyles.axaml): MenuDireitaGuia's template
-    /// (BuildMenuDireitaGuiaTree2) with its icons, BoolGroupButtonConverter and pop-up templates,
+    /// (BuildMenuDireitaGuiaTree) with its icons, BoolGroupButtonConverter and pop-up templates,
     /// and MenuDireitaGuiaBackup's template (BuildMenuDireitaRoot) with its own pop-up templates.
     /// </summary>
     public partial class MenuDireitaGuiaStyles : Avalonia.Styling.Styles

@@ -12,7 +12,7 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Compo
 /// MenuEsquerdaGuia.axaml) is the UniformGrid; the left-guide styles
 /// (MenuEsquerdaGuiaStyles.axaml) give it its template: the open button, the item panel and the
 /// pop-up hosts. The styled properties below are what that template, its item template and the
-/// border-pass pop-up (LayoutClosure.BuildLayout) bind to.
+/// border-pass pop-up (MenuEsquerdaGuiaBuilder.BuildPopupBufferBordadura) bind to.
 /// </summary>
 public partial class MenuEsquerdaGuia : UserControl
 {
