@@ -47,15 +47,15 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo
 	{
 		var escopoNomes = new NameScope( );
 		// The .axaml holds the "not saved" dialog: it is loaded onto this screen first, kept for
-		// Build_7, and the screen built below takes its place as the content.
+		// BuildPopUpNaoSalvo, and the screen built below takes its place as the content.
 		Populate(this);
 		dialogoNaoSalvo = (Control)Content;
 
 		var recursos = (ResourceDictionary)Resources;
 		recursos.AddDeferred("DistanciaAtivar", ViewBuilders.BuildChevronGeometry);
-		recursos.AddDeferred("PopUpSalvar", ViewBuilders.BuildContentTemplate);
-		recursos.AddDeferred("PopUpErro", ViewBuilders.BuildDeferredTemplate);
-		recursos.AddDeferred("PopUpNaoSalvo", _ => ViewBuilders.Build_6(new ProvedorTela(this)));
+		recursos.AddDeferred("PopUpSalvar", ViewBuilders.BuildPopUpSalvarTemplate);
+		recursos.AddDeferred("PopUpErro", ViewBuilders.BuildPopUpErroTemplate);
+		recursos.AddDeferred("PopUpNaoSalvo", _ => ViewBuilders.BuildPopUpNaoSalvoTemplate(new ProvedorTela(this)));
 
 		var grade = new Grid
 		{

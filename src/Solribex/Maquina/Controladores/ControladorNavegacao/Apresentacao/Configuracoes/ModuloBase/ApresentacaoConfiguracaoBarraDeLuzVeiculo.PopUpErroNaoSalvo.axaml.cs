@@ -24,12 +24,12 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
 {
 	/// <summary>
 	/// The "not saved" dialog of the .axaml, loaded once by InitializeComponent and shown by
-	/// Build_7 each time its pop-up opens.
+	/// BuildPopUpNaoSalvo each time its pop-up opens.
 	/// </summary>
 	private Control dialogoNaoSalvo;
 
 	/// <summary>
-	/// Hands this screen to Build_7 as the root object.
+	/// Hands this screen to BuildPopUpNaoSalvo as the root object.
 	/// </summary>
 	private sealed class ProvedorTela(ApresentacaoConfiguracaoBarraDeLuzVeiculo tela) : IServiceProvider, Avalonia.Markup.Xaml.IRootObjectProvider
 	{
@@ -40,13 +40,13 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
 
 	private partial class ViewBuilders
 	{
-		public static object Build_7(IServiceProvider serviceProvider)
+		public static object BuildPopUpNaoSalvo(IServiceProvider serviceProvider)
 		{
 			var raiz = (Avalonia.Markup.Xaml.IRootObjectProvider)serviceProvider.GetService(typeof(Avalonia.Markup.Xaml.IRootObjectProvider));
 			return ((ApresentacaoConfiguracaoBarraDeLuzVeiculo)raiz.RootObject).dialogoNaoSalvo;
 		}
 
-		public static object Build_5(IServiceProvider serviceProvider)
+		public static object BuildPopUpErro(IServiceProvider serviceProvider)
 		{
 			// Children share one grid cell, so the order they are added sets the stacking: the
 			// backdrop goes first and the card draws over it.
@@ -119,15 +119,15 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
 			return grid;
 		}
 
-		public static object Build_6(IServiceProvider serviceProvider)
+		public static object BuildPopUpNaoSalvoTemplate(IServiceProvider serviceProvider)
 		{
 			// Each use of the template gets its own NameScope, so names inside every copy built by
-			// Build_7 stay separate. Build_7 always receives the provider passed to Build_6, not
-			// the template's own argument.
+			// BuildPopUpNaoSalvo stay separate. BuildPopUpNaoSalvo always receives the provider
+			// passed to BuildPopUpNaoSalvoTemplate, not the template's own argument.
 			return new DataTemplate
 			{
 				Content = new Func<IServiceProvider, object>(_ =>
-					new TemplateResult<Control>((Control)Build_7(serviceProvider), new NameScope()))
+					new TemplateResult<Control>((Control)BuildPopUpNaoSalvo(serviceProvider), new NameScope()))
 			};
 		}
 	}
