@@ -57,7 +57,7 @@ namespace CompiledAvaloniaXaml
                     // cleared, so one binding's target never carries over into the next
                     // ProvideValue call on the shared context.
                     context.ProvideTargetProperty = targetProperty;
-                    var binding = extension.ProvideValue((IServiceProvider)context);
+                    var binding = extension.ProvideValue(context);
                     context.ProvideTargetProperty = null;
                     return binding;
                 }
@@ -65,16 +65,16 @@ namespace CompiledAvaloniaXaml
                 // Compiled bindings are built from typed paths, so a missing property on the path
                 // is detected when the path is built rather than failing silently at runtime.
                 void BindCompiled(AvaloniaObject target, AvaloniaProperty property, CompiledBindingPath path, string stringFormat = null) =>
-                    target.Bind(property, (BindingBase)ProvideCompiled(property, path, stringFormat));
+                    target.Bind(property, ProvideCompiled(property, path, stringFormat));
 
                 // A dynamic resource keeps following the key, so the icon updates if the resource
                 // dictionary changes. StaticResource values, by contrast, are resolved once at
                 // build time.
                 void BindDynamicResource(AvaloniaObject target, AvaloniaProperty property, string key)
                 {
-                    var extension = new DynamicResourceExtension((object)key);
+                    var extension = new DynamicResourceExtension(key);
                     context.ProvideTargetProperty = property;
-                    var binding = extension.ProvideValue((IServiceProvider)context);
+                    var binding = extension.ProvideValue(context);
                     context.ProvideTargetProperty = null;
                     target.Bind(property, binding);
                 }
@@ -83,9 +83,9 @@ namespace CompiledAvaloniaXaml
                 // be reachable from this point or the lookup fails while the tree is being built.
                 object ProvideStaticResource(AvaloniaProperty property, string key)
                 {
-                    var extension = new StaticResourceExtension((object)key);
+                    var extension = new StaticResourceExtension(key);
                     context.ProvideTargetProperty = property;
-                    var value = extension.ProvideValue((IServiceProvider)context);
+                    var value = extension.ProvideValue(context);
                     context.ProvideTargetProperty = null;
                     return value;
                 }
@@ -131,15 +131,14 @@ namespace CompiledAvaloniaXaml
                 // extensions resolved during the build can reach it through the context.
                 var viewbox = new Viewbox();
                 context.IntermediateRoot = viewbox;
-                object root = context.IntermediateRoot;
-                ((ISupportInitialize)root).BeginInit();
+                viewbox.BeginInit();
                 // Every PushParent in this method is matched by a PopParent, so the context's
                 // parent stack mirrors the element nesting. If one pair is dropped, later resource
                 // lookups and ancestor-based bindings resolve against the wrong parent.
                 context.PushParent(viewbox);
 
                 var rootGrid = new Grid();
-                ((ISupportInitialize)rootGrid).BeginInit();
+                rootGrid.BeginInit();
                 viewbox.Child = rootGrid;
                 context.PushParent(rootGrid);
                 rootGrid.SetValue(Layoutable.HeightProperty, 600d, priority);
@@ -148,7 +147,7 @@ namespace CompiledAvaloniaXaml
 
                 // Button that opens the right menu
                 var menuButton = new VButton();
-                ((ISupportInitialize)menuButton).BeginInit();
+                menuButton.BeginInit();
                 rootGrid.Children.Add(menuButton);
                 context.PushParent(menuButton);
                 BindTemplate(menuButton, Button.CommandProperty, MenuDireitaGuia.ComandoAbrirMenuDireitoProperty);
@@ -212,13 +211,13 @@ namespace CompiledAvaloniaXaml
                         .Property(DialogHost.IsOpenProperty, PropertyInfoAccessorFactory.CreateAvaloniaPropertyAccessor)
                         .Build()));
                 context.PopParent();
-                menuButton.Bind(Visual.IsVisibleProperty, (BindingBase)menuButtonVisible);
+                menuButton.Bind(Visual.IsVisibleProperty, menuButtonVisible);
                 context.PopParent();
-                ((ISupportInitialize)menuButton).EndInit();
+                menuButton.EndInit();
 
                 // Right menu panel
                 var menuDireita = new Border();
-                ((ISupportInitialize)menuDireita).BeginInit();
+                menuDireita.BeginInit();
                 rootGrid.Children.Add(menuDireita);
                 context.PushParent(menuDireita);
                 SetBrush(menuDireita, Border.BackgroundProperty, 3843035152u);
@@ -235,12 +234,12 @@ namespace CompiledAvaloniaXaml
                 context.AvaloniaNameScope.Register("MenuDireita", menuDireita);
 
                 var menuGrid = new Grid();
-                ((ISupportInitialize)menuGrid).BeginInit();
+                menuGrid.BeginInit();
                 menuDireita.Child = menuGrid;
                 context.PushParent(menuGrid);
 
                 var itemsControl = new ItemsControl();
-                ((ISupportInitialize)itemsControl).BeginInit();
+                itemsControl.BeginInit();
                 menuGrid.Children.Add(itemsControl);
                 context.PushParent(itemsControl);
                 SetBrush(itemsControl, TemplatedControl.BackgroundProperty, 16777215u);
@@ -256,7 +255,7 @@ namespace CompiledAvaloniaXaml
                 // The items panel is built lazily by BuildBotoesItemsPanel each time the template is
                 // instantiated, not once at this point.
                 itemsPanel.Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>(
-                    (nint)(delegate*<IServiceProvider, object>)(&BuildBotoesItemsPanel), (IServiceProvider)context);
+                    (nint)(delegate*<IServiceProvider, object>)(&BuildBotoesItemsPanel), context);
                 context.PopParent();
                 itemsControl.SetValue(ItemsControl.ItemsPanelProperty, itemsPanel, priority);
 
@@ -265,7 +264,7 @@ namespace CompiledAvaloniaXaml
                 // touching the button's own margin.
                 var presenterStyle = new Style();
                 presenterStyle.Selector = Selectors.OfType(
-                    Selectors.Child(Selectors.OfType((Selector)null, typeof(ItemsControl))),
+                    Selectors.Child(Selectors.OfType(null, typeof(ItemsControl))),
                     typeof(ContentPresenter));
                 var presenterMargin = new Setter();
                 presenterMargin.Property = Layoutable.MarginProperty;
@@ -279,14 +278,14 @@ namespace CompiledAvaloniaXaml
                 // type fall back to default presentation.
                 itemTemplate.DataType = typeof(BotaoBarraInfo3D);
                 itemTemplate.Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<Control>(
-                    (nint)(delegate*<IServiceProvider, object>)(&BuildButton), (IServiceProvider)context);
+                    (nint)(delegate*<IServiceProvider, object>)(&BuildButton), context);
                 context.PopParent();
                 itemsControl.SetValue(ItemsControl.ItemTemplateProperty, itemTemplate, priority);
                 context.PopParent();
-                ((ISupportInitialize)itemsControl).EndInit();
+                itemsControl.EndInit();
 
                 var curvaLivreToggle = new VToggleButton();
-                ((ISupportInitialize)curvaLivreToggle).BeginInit();
+                curvaLivreToggle.BeginInit();
                 menuGrid.Children.Add(curvaLivreToggle);
                 context.PushParent(curvaLivreToggle);
                 curvaLivreToggle.SetValue(TemplatedControl.CornerRadiusProperty, new CornerRadius(25), priority);
@@ -323,10 +322,10 @@ namespace CompiledAvaloniaXaml
                 curvaLivreToggle.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Bottom, priority);
                 curvaLivreToggle.SetValue(Layoutable.WidthProperty, 120d, priority);
                 context.PopParent();
-                ((ISupportInitialize)curvaLivreToggle).EndInit();
+                curvaLivreToggle.EndInit();
 
                 var distancePanel = new StackPanel();
-                ((ISupportInitialize)distancePanel).BeginInit();
+                distancePanel.BeginInit();
                 menuGrid.Children.Add(distancePanel);
                 context.PushParent(distancePanel);
                 BindCompiled(distancePanel, Visual.IsVisibleProperty,
@@ -336,7 +335,7 @@ namespace CompiledAvaloniaXaml
                 distancePanel.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Bottom, priority);
 
                 var distanceText = new TextBlock();
-                ((ISupportInitialize)distanceText).BeginInit();
+                distanceText.BeginInit();
                 distancePanel.Children.Add(distanceText);
                 context.PushParent(distanceText);
                 distanceText.SetValue(TextBlock.FontSizeProperty, 32d, priority);
@@ -351,27 +350,27 @@ namespace CompiledAvaloniaXaml
                         .Build(),
                     "{0:F1} m");
                 context.PopParent();
-                ((ISupportInitialize)distanceText).EndInit();
+                distanceText.EndInit();
 
                 var distanceHint = new TextBlock();
-                ((ISupportInitialize)distanceHint).BeginInit();
+                distanceHint.BeginInit();
                 distancePanel.Children.Add(distanceHint);
                 distanceHint.SetValue(TextBlock.FontSizeProperty, 32d, priority);
                 SetBrush(distanceHint, TextBlock.ForegroundProperty, uint.MaxValue);
                 distanceHint.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, priority);
                 // This caption is fixed text and is never bound.
                 distanceHint.SetValue(TextBlock.TextProperty, "(10 m)", priority);
-                ((ISupportInitialize)distanceHint).EndInit();
+                distanceHint.EndInit();
                 context.PopParent();
-                ((ISupportInitialize)distancePanel).EndInit();
+                distancePanel.EndInit();
                 context.PopParent();
-                ((ISupportInitialize)menuGrid).EndInit();
+                menuGrid.EndInit();
                 context.PopParent();
-                ((ISupportInitialize)menuDireita).EndInit();
+                menuDireita.EndInit();
 
                 // Button that opens the realign menu
                 var realinharButton = new VButton();
-                ((ISupportInitialize)realinharButton).BeginInit();
+                realinharButton.BeginInit();
                 rootGrid.Children.Add(realinharButton);
                 // Nothing in this button resolves a markup extension through the context, which is
                 // why it is never pushed as a parent.
@@ -390,11 +389,11 @@ namespace CompiledAvaloniaXaml
                 SetBrush(realinharButton, VButton.VPressedBorderBrushProperty, 16777215u);
                 realinharButton.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, priority);
                 realinharButton.SetValue(Layoutable.WidthProperty, 200d, priority);
-                ((ISupportInitialize)realinharButton).EndInit();
+                realinharButton.EndInit();
 
                 // Realign menu
                 var realinharGrid = new Grid();
-                ((ISupportInitialize)realinharGrid).BeginInit();
+                realinharGrid.BeginInit();
                 rootGrid.Children.Add(realinharGrid);
                 context.PushParent(realinharGrid);
                 SetBrush(realinharGrid, Panel.BackgroundProperty, 16777215u);
@@ -406,7 +405,7 @@ namespace CompiledAvaloniaXaml
                 realinharGrid.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Bottom, priority);
 
                 var realinharPanel = new StackPanel();
-                ((ISupportInitialize)realinharPanel).BeginInit();
+                realinharPanel.BeginInit();
                 realinharGrid.Children.Add(realinharPanel);
                 context.PushParent(realinharPanel);
                 realinharPanel.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, priority);
@@ -414,42 +413,42 @@ namespace CompiledAvaloniaXaml
                 realinharPanel.SetValue(StackPanel.SpacingProperty, 12d, priority);
 
                 var esquerdaButton = new VButton();
-                ((ISupportInitialize)esquerdaButton).BeginInit();
+                esquerdaButton.BeginInit();
                 realinharPanel.Children.Add(esquerdaButton);
                 context.PushParent(esquerdaButton);
                 SetRealinharButton(esquerdaButton, MenuDireitaGuia.ComandoRealinharEsquerdaProperty, 3, 49d, 49d, "RealinharEsquerda");
                 context.PopParent();
-                ((ISupportInitialize)esquerdaButton).EndInit();
+                esquerdaButton.EndInit();
 
                 var centroButton = new VButton();
-                ((ISupportInitialize)centroButton).BeginInit();
+                centroButton.BeginInit();
                 realinharPanel.Children.Add(centroButton);
                 context.PushParent(centroButton);
                 SetRealinharButton(centroButton, MenuDireitaGuia.ComandoRealinharCentroProperty, 3, 44d, 46d, "RealinharCentro");
                 context.PopParent();
-                ((ISupportInitialize)centroButton).EndInit();
+                centroButton.EndInit();
 
                 var zeroButton = new VButton();
-                ((ISupportInitialize)zeroButton).BeginInit();
+                zeroButton.BeginInit();
                 realinharPanel.Children.Add(zeroButton);
                 context.PushParent(zeroButton);
                 SetRealinharButton(zeroButton, MenuDireitaGuia.ComandoRealinharZeroProperty, 3, 56d, 56d, "RealinharPontoZero");
                 context.PopParent();
-                ((ISupportInitialize)zeroButton).EndInit();
+                zeroButton.EndInit();
 
                 var direitaButton = new VButton();
-                ((ISupportInitialize)direitaButton).BeginInit();
+                direitaButton.BeginInit();
                 realinharPanel.Children.Add(direitaButton);
                 context.PushParent(direitaButton);
                 // The right button gets a border of 2 where the other three get 3.
                 SetRealinharButton(direitaButton, MenuDireitaGuia.ComandoRealinharDireitaProperty, 2, 49d, 49d, "RealinharDireita");
                 context.PopParent();
-                ((ISupportInitialize)direitaButton).EndInit();
+                direitaButton.EndInit();
                 context.PopParent();
-                ((ISupportInitialize)realinharPanel).EndInit();
+                realinharPanel.EndInit();
 
                 var closeButton = new Button();
-                ((ISupportInitialize)closeButton).BeginInit();
+                closeButton.BeginInit();
                 realinharGrid.Children.Add(closeButton);
                 context.PushParent(closeButton);
                 SetBrush(closeButton, TemplatedControl.BackgroundProperty, 4284343551u);
@@ -469,7 +468,7 @@ namespace CompiledAvaloniaXaml
                 closeButton.SetValue(Layoutable.WidthProperty, 70d, priority);
 
                 var closeImage = new Image();
-                ((ISupportInitialize)closeImage).BeginInit();
+                closeImage.BeginInit();
                 closeButton.Content = closeImage;
                 context.PushParent(closeImage);
                 closeImage.SetValue(Layoutable.HeightProperty, 50d, priority);
@@ -477,15 +476,15 @@ namespace CompiledAvaloniaXaml
                 SetBitmap(closeImage, "/../Assets/fechar.png");
                 closeImage.SetValue(Layoutable.WidthProperty, 45d, priority);
                 context.PopParent();
-                ((ISupportInitialize)closeImage).EndInit();
+                closeImage.EndInit();
                 context.PopParent();
-                ((ISupportInitialize)closeButton).EndInit();
+                closeButton.EndInit();
                 context.PopParent();
-                ((ISupportInitialize)realinharGrid).EndInit();
+                realinharGrid.EndInit();
 
                 // Direction arrow with distance
                 var trafegoBorder = new Border();
-                ((ISupportInitialize)trafegoBorder).BeginInit();
+                trafegoBorder.BeginInit();
                 rootGrid.Children.Add(trafegoBorder);
                 context.PushParent(trafegoBorder);
                 // The background brush and the bottom-only rounded corners make this panel read as
@@ -508,13 +507,13 @@ namespace CompiledAvaloniaXaml
                 trafegoBorder.SetValue(Layoutable.WidthProperty, 220d, priority);
 
                 var trafegoGrid = new Grid();
-                ((ISupportInitialize)trafegoGrid).BeginInit();
+                trafegoGrid.BeginInit();
                 trafegoBorder.Child = trafegoGrid;
                 context.PushParent(trafegoGrid);
                 trafegoGrid.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, priority);
 
                 var posicaoText = new TextBlock();
-                ((ISupportInitialize)posicaoText).BeginInit();
+                posicaoText.BeginInit();
                 trafegoGrid.Children.Add(posicaoText);
                 context.PushParent(posicaoText);
                 posicaoText.SetValue(TextBlock.FontSizeProperty, 36d, priority);
@@ -532,10 +531,10 @@ namespace CompiledAvaloniaXaml
                     "{0:F1} m");
                 posicaoText.SetValue(TextBlock.TextAlignmentProperty, TextAlignment.Center, priority);
                 context.PopParent();
-                ((ISupportInitialize)posicaoText).EndInit();
+                posicaoText.EndInit();
 
                 var setaGrid = new Grid();
-                ((ISupportInitialize)setaGrid).BeginInit();
+                setaGrid.BeginInit();
                 trafegoGrid.Children.Add(setaGrid);
                 context.PushParent(setaGrid);
                 setaGrid.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, priority);
@@ -545,7 +544,7 @@ namespace CompiledAvaloniaXaml
                 setaGrid.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, priority);
 
                 var setaImage = new Image();
-                ((ISupportInitialize)setaImage).BeginInit();
+                setaImage.BeginInit();
                 setaGrid.Children.Add(setaImage);
                 context.PushParent(setaImage);
                 setaImage.SetValue(Layoutable.HeightProperty, 150d, priority);
@@ -570,12 +569,12 @@ namespace CompiledAvaloniaXaml
                 context.PopParent();
                 setaImage.SetValue(Visual.RenderTransformProperty, setaTransform, priority);
                 context.PopParent();
-                ((ISupportInitialize)setaImage).EndInit();
+                setaImage.EndInit();
 
                 // This image is added after the arrow, so it draws on top of it. It sits outside
                 // the transform and never rotates.
                 var setaCentroImage = new Image();
-                ((ISupportInitialize)setaCentroImage).BeginInit();
+                setaCentroImage.BeginInit();
                 setaGrid.Children.Add(setaCentroImage);
                 context.PushParent(setaCentroImage);
                 setaCentroImage.SetValue(Layoutable.HeightProperty, 50d, priority);
@@ -584,23 +583,23 @@ namespace CompiledAvaloniaXaml
                 setaCentroImage.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, priority);
                 setaCentroImage.SetValue(Layoutable.WidthProperty, 50d, priority);
                 context.PopParent();
-                ((ISupportInitialize)setaCentroImage).EndInit();
+                setaCentroImage.EndInit();
                 context.PopParent();
-                ((ISupportInitialize)setaGrid).EndInit();
+                setaGrid.EndInit();
                 context.PopParent();
-                ((ISupportInitialize)trafegoGrid).EndInit();
+                trafegoGrid.EndInit();
                 context.PopParent();
-                ((ISupportInitialize)trafegoBorder).EndInit();
+                trafegoBorder.EndInit();
 
                 // Dialog hosts
                 var popupGrid = new Grid();
-                ((ISupportInitialize)popupGrid).BeginInit();
+                popupGrid.BeginInit();
                 rootGrid.Children.Add(popupGrid);
                 context.PushParent(popupGrid);
                 popupGrid.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, priority);
 
                 var confirmacaoHost = new DialogHost();
-                ((ISupportInitialize)confirmacaoHost).BeginInit();
+                confirmacaoHost.BeginInit();
                 popupGrid.Children.Add(confirmacaoHost);
                 confirmacaoHost.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, priority);
                 // Dialogs are opened by this Identifier. Code that shows the confirmation popup
@@ -608,10 +607,10 @@ namespace CompiledAvaloniaXaml
                 confirmacaoHost.Identifier = "PopupConfirmacaoDireita";
                 confirmacaoHost.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, priority);
                 confirmacaoHost.SetValue(Visual.ZIndexProperty, 1, priority);
-                ((ISupportInitialize)confirmacaoHost).EndInit();
+                confirmacaoHost.EndInit();
 
                 var gerenciarAbHost = new DialogHost();
-                ((ISupportInitialize)gerenciarAbHost).BeginInit();
+                gerenciarAbHost.BeginInit();
                 popupGrid.Children.Add(gerenciarAbHost);
                 context.PushParent(gerenciarAbHost);
                 // The content template is a static resource, so "PopupGerenciarAbTemplate" must be
@@ -626,10 +625,10 @@ namespace CompiledAvaloniaXaml
                 gerenciarAbHost.Name = "PopupGerenciarAb";
                 context.AvaloniaNameScope.Register("PopupGerenciarAb", gerenciarAbHost);
                 context.PopParent();
-                ((ISupportInitialize)gerenciarAbHost).EndInit();
+                gerenciarAbHost.EndInit();
 
                 var apagarLinhaHost = new DialogHost();
-                ((ISupportInitialize)apagarLinhaHost).BeginInit();
+                apagarLinhaHost.BeginInit();
                 popupGrid.Children.Add(apagarLinhaHost);
                 apagarLinhaHost.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, priority);
                 // Only an Identifier is set here, with no Name, so no binding in this tree can
@@ -637,10 +636,10 @@ namespace CompiledAvaloniaXaml
                 apagarLinhaHost.Identifier = "ApagarLinhaPopup";
                 apagarLinhaHost.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, priority);
                 apagarLinhaHost.SetValue(Visual.ZIndexProperty, 1, priority);
-                ((ISupportInitialize)apagarLinhaHost).EndInit();
+                apagarLinhaHost.EndInit();
 
                 var bufferBordaduraHost = new DialogHost();
-                ((ISupportInitialize)bufferBordaduraHost).BeginInit();
+                bufferBordaduraHost.BeginInit();
                 popupGrid.Children.Add(bufferBordaduraHost);
                 context.PushParent(bufferBordaduraHost);
                 XamlDynamicSetters.SetDialogContentTemplate(bufferBordaduraHost, priority, ProvideStaticResource(DialogHost.DialogContentTemplateProperty, "PopupBufferBordaduraTemplate"));
@@ -653,15 +652,15 @@ namespace CompiledAvaloniaXaml
                 bufferBordaduraHost.Name = "PopupBufferBordadura";
                 context.AvaloniaNameScope.Register("PopupBufferBordadura", bufferBordaduraHost);
                 context.PopParent();
-                ((ISupportInitialize)bufferBordaduraHost).EndInit();
+                bufferBordaduraHost.EndInit();
                 context.PopParent();
-                ((ISupportInitialize)popupGrid).EndInit();
+                popupGrid.EndInit();
 
                 context.PopParent();
-                ((ISupportInitialize)rootGrid).EndInit();
+                rootGrid.EndInit();
                 context.PopParent();
-                ((ISupportInitialize)root).EndInit();
-                return root;
+                viewbox.EndInit();
+                return viewbox;
             }
         }
     }

@@ -14,14 +14,12 @@ namespace CompiledAvaloniaXaml
             public static object BuildButton(global::System.IServiceProvider serviceProvider)
             {
                 XamlIlContext.Context<global::Avalonia.Styling.Styles> context = CreateContext(serviceProvider);
-                global::Solribex.Apresentacao.Avalonia.Buttons.VButton createdButton = new global::Solribex.Apresentacao.Avalonia.Buttons.VButton();
-                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(createdButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(553, 46, SourcePath));
+                global::Solribex.Apresentacao.Avalonia.Buttons.VButton button = new global::Solribex.Apresentacao.Avalonia.Buttons.VButton();
+                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(button, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(553, 46, SourcePath));
                 // The button must be the context's intermediate root before init begins, so
                 // bindings resolved through the context can reach it as the root object.
-                context.IntermediateRoot = createdButton;
-                object root = context.IntermediateRoot;
-                ((global::System.ComponentModel.ISupportInitialize)root).BeginInit();
-                global::Solribex.Apresentacao.Avalonia.Buttons.VButton button = (global::Solribex.Apresentacao.Avalonia.Buttons.VButton)root;
+                context.IntermediateRoot = button;
+                button.BeginInit();
                 context.PushParent(button);
 
                 // Every value in this method uses Template priority, so a local value set on the
@@ -70,8 +68,8 @@ namespace CompiledAvaloniaXaml
                 // Pops the parent pushed after init began, keeping the context's parent stack
                 // balanced for later builds.
                 context.PopParent();
-                ((global::System.ComponentModel.ISupportInitialize)root).EndInit();
-                return root;
+                button.EndInit();
+                return button;
             }
 
             /// <summary>

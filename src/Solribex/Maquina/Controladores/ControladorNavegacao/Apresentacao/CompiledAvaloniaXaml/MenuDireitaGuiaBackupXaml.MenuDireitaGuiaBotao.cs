@@ -1,7 +1,6 @@
 #pragma warning disable 1591, 0169, 1573, 1587
 
 using global::System;
-using global::System.ComponentModel;
 using global::Avalonia.Controls;
 using global::Avalonia.Data;
 using global::Avalonia.Data.Converters;
@@ -25,7 +24,7 @@ namespace CompiledAvaloniaXaml {
             public static global::System.Object BuildButton(global::System.IServiceProvider next)
             {
                 var botao = new VButton();
-                ((ISupportInitialize)botao).BeginInit();
+                botao.BeginInit();
 
                 botao.Bind(Button.CommandProperty, CriarBinding(XamlIlHelpers.GuideCommandProperty(), null));
                 // Template priority lets local values and style triggers override these fixed
@@ -66,7 +65,7 @@ namespace CompiledAvaloniaXaml {
                 // corner radius of 16 on every side rounds all four corners equally.
                 botao.SetValue(Layoutable.WidthProperty, 120d, BindingPriority.Template);
 
-                ((ISupportInitialize)botao).EndInit();
+                botao.EndInit();
                 return botao;
             }
 

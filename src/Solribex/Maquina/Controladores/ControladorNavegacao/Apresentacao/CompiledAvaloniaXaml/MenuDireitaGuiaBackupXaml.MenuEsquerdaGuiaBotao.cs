@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Data;
@@ -44,7 +43,7 @@ namespace CompiledAvaloniaXaml
                 }
 
                 VButton button = new VButton();
-                ((ISupportInitialize)button).BeginInit();
+                button.BeginInit();
 
                 button.Bind(Button.CommandProperty, CreateBinding(XamlIlHelpers.GuideCommandProperty()));
                 // Fixed values use Template priority, so a style or local value on the button can
@@ -82,7 +81,7 @@ namespace CompiledAvaloniaXaml
                 button.SetValue(VButton.VTextVerticalAlignmentProperty, VerticalAlignment.Center, BindingPriority.Template);
                 button.SetValue(Layoutable.WidthProperty, 120.0, BindingPriority.Template);
 
-                ((ISupportInitialize)button).EndInit();
+                button.EndInit();
                 return button;
             }
         }
