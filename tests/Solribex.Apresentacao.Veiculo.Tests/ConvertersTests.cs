@@ -17,14 +17,13 @@ using Solribex.Mathematics.Model.Dimensions.PlaneAngle;
 using Solribex.Mathematics.Model.Dimensions.Speed;
 using Xunit;
 using Cor = Solribex.Mathematics.Model.Drawing.Color;
-using G = Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Converters.ConvertersGuia;
 
 namespace Solribex.Apresentacao.Veiculo.Tests;
 
-/// <summary>Job J9: the converters, called through IValueConverter / IMultiValueConverter as a binding calls them.</summary>
+/// <summary>The converters, called through IValueConverter / IMultiValueConverter as a binding calls them.</summary>
 public class ConvertersTests
 {
-    private static object C(IValueConverter c, object v) => c.Convert(v, typeof(object), null, CultureInfo.InvariantCulture);
+    private static object Converte(IValueConverter c, object v) => c.Convert(v, typeof(object), null, CultureInfo.InvariantCulture);
 
     private static Color Solida(object pincel) => Assert.IsAssignableFrom<ISolidColorBrush>(pincel).Color;
 
@@ -33,27 +32,27 @@ public class ConvertersTests
     [AvaloniaFact]
     public void Prioridade_FundoETextoPorNome()
     {
-        Assert.Equal(Color.Parse("#FF575D"), Solida(C(G.PrioridadeToBackgroundConverter, StringsNavegacao.AltaPrioridade)));
-        Assert.Equal(Color.Parse("#FFEDB2"), Solida(C(G.PrioridadeToBackgroundConverter, StringsNavegacao.MediaPrioridade)));
-        Assert.Equal(Color.Parse("#76FD9E"), Solida(C(G.PrioridadeToBackgroundConverter, StringsNavegacao.BaixaPrioridade)));
-        Assert.Equal(Colors.Transparent, Solida(C(G.PrioridadeToBackgroundConverter, "outra")));
-        Assert.Equal(Colors.Transparent, Solida(C(G.PrioridadeToBackgroundConverter, null)));
+        Assert.Equal(Color.Parse("#FF575D"), Solida(Converte(ConvertersGuia.PrioridadeToBackgroundConverter, StringsNavegacao.AltaPrioridade)));
+        Assert.Equal(Color.Parse("#FFEDB2"), Solida(Converte(ConvertersGuia.PrioridadeToBackgroundConverter, StringsNavegacao.MediaPrioridade)));
+        Assert.Equal(Color.Parse("#76FD9E"), Solida(Converte(ConvertersGuia.PrioridadeToBackgroundConverter, StringsNavegacao.BaixaPrioridade)));
+        Assert.Equal(Colors.Transparent, Solida(Converte(ConvertersGuia.PrioridadeToBackgroundConverter, "outra")));
+        Assert.Equal(Colors.Transparent, Solida(Converte(ConvertersGuia.PrioridadeToBackgroundConverter, null)));
 
-        Assert.Equal(Colors.White, Solida(C(G.PrioridadeToForegroundConverter, StringsNavegacao.AltaPrioridade)));
-        Assert.Equal(Colors.Black, Solida(C(G.PrioridadeToForegroundConverter, StringsNavegacao.MediaPrioridade)));
-        Assert.Equal(Colors.Transparent, Solida(C(G.PrioridadeToForegroundConverter, null)));
+        Assert.Equal(Colors.White, Solida(Converte(ConvertersGuia.PrioridadeToForegroundConverter, StringsNavegacao.AltaPrioridade)));
+        Assert.Equal(Colors.Black, Solida(Converte(ConvertersGuia.PrioridadeToForegroundConverter, StringsNavegacao.MediaPrioridade)));
+        Assert.Equal(Colors.Transparent, Solida(Converte(ConvertersGuia.PrioridadeToForegroundConverter, null)));
     }
 
     [AvaloniaFact]
     public void Corte_CinzaQuandoDesconhecidoECoresDeLigadoEDesligado()
     {
-        Assert.Equal(Colors.Gray, Solida(C(G.BooleanToCorteStatusOnColorConverter, null)));
-        Assert.Equal(Color.Parse("#76FD9E"), Solida(C(G.BooleanToCorteStatusOnColorConverter, true)));
-        Assert.Equal(Color.Parse("#5DE4FF"), Solida(C(G.BooleanToCorteStatusOnColorConverter, false)));
+        Assert.Equal(Colors.Gray, Solida(Converte(ConvertersGuia.BooleanToCorteStatusOnColorConverter, null)));
+        Assert.Equal(Color.Parse("#76FD9E"), Solida(Converte(ConvertersGuia.BooleanToCorteStatusOnColorConverter, true)));
+        Assert.Equal(Color.Parse("#5DE4FF"), Solida(Converte(ConvertersGuia.BooleanToCorteStatusOnColorConverter, false)));
 
-        Assert.Equal(Colors.Gray, Solida(C(G.BooleanToCorteStatusOffColorConverter, null)));
-        Assert.Equal(Color.Parse("#E20613"), Solida(C(G.BooleanToCorteStatusOffColorConverter, true)));
-        Assert.Equal(Color.Parse("#FCBB64"), Solida(C(G.BooleanToCorteStatusOffColorConverter, false)));
+        Assert.Equal(Colors.Gray, Solida(Converte(ConvertersGuia.BooleanToCorteStatusOffColorConverter, null)));
+        Assert.Equal(Color.Parse("#E20613"), Solida(Converte(ConvertersGuia.BooleanToCorteStatusOffColorConverter, true)));
+        Assert.Equal(Color.Parse("#FCBB64"), Solida(Converte(ConvertersGuia.BooleanToCorteStatusOffColorConverter, false)));
     }
 
     [AvaloniaFact]
@@ -68,40 +67,40 @@ public class ConvertersTests
 
     private static void ArredondamentosETextos()
     {
-        Assert.Equal("12.3%", C(G.PercentToStringConverter, new Percent(12.345f)));
-        Assert.Equal("0.0%", C(G.PercentToStringConverter, null));
-        Assert.Equal(3.14f, C(G.HectareToFloatConverter, new Hectare(3.14159f)));
-        Assert.Equal(0f, C(G.HectareToFloatConverter, null));
-        Assert.Equal(2.35f, C(G.FloatHectareToFloatConverter, 2.349f));
-        Assert.Equal(0f, C(G.FloatHectareToFloatConverter, null));
-        Assert.Equal("2.5 ha", C(G.HectareToStringConverter, new Hectare(2.499f)));
-        Assert.Equal("0.00 ha", C(G.HectareToStringConverter, null));
+        Assert.Equal("12.3%", Converte(ConvertersGuia.PercentToStringConverter, new Percent(12.345f)));
+        Assert.Equal("0.0%", Converte(ConvertersGuia.PercentToStringConverter, null));
+        Assert.Equal(3.14f, Converte(ConvertersGuia.HectareToFloatConverter, new Hectare(3.14159f)));
+        Assert.Equal(0f, Converte(ConvertersGuia.HectareToFloatConverter, null));
+        Assert.Equal(2.35f, Converte(ConvertersGuia.FloatHectareToFloatConverter, 2.349f));
+        Assert.Equal(0f, Converte(ConvertersGuia.FloatHectareToFloatConverter, null));
+        Assert.Equal("2.5 ha", Converte(ConvertersGuia.HectareToStringConverter, new Hectare(2.499f)));
+        Assert.Equal("0.00 ha", Converte(ConvertersGuia.HectareToStringConverter, null));
 
-        Assert.Equal(5.28f, C(G.VelocidadeToFloatConverter, new KilometrePerHour(5.278f)));
-        Assert.Equal(0f, C(G.VelocidadeToFloatConverter, null));
+        Assert.Equal(5.28f, Converte(ConvertersGuia.VelocidadeToFloatConverter, new KilometrePerHour(5.278f)));
+        Assert.Equal(0f, Converte(ConvertersGuia.VelocidadeToFloatConverter, null));
         // Up to 0.4 km/h (jitter while standing) shows 0; above it, one decimal.
-        Assert.Equal(0f, C(G.KilometerPerHourToFloatConverter, new KilometrePerHour(0.4f)));
-        Assert.Equal(5.3f, C(G.KilometerPerHourToFloatConverter, new KilometrePerHour(5.27f)));
-        Assert.Equal(0f, C(G.KilometerPerHourToFloatConverter, null));
+        Assert.Equal(0f, Converte(ConvertersGuia.KilometerPerHourToFloatConverter, new KilometrePerHour(0.4f)));
+        Assert.Equal(5.3f, Converte(ConvertersGuia.KilometerPerHourToFloatConverter, new KilometrePerHour(5.27f)));
+        Assert.Equal(0f, Converte(ConvertersGuia.KilometerPerHourToFloatConverter, null));
 
-        Assert.Equal("45.3º", C(G.ArcDegreeToStringConverter, new ArcDegree(45.26f)));
-        Assert.Equal("0.0º", C(G.ArcDegreeToStringConverter, null));
+        Assert.Equal("45.3º", Converte(ConvertersGuia.ArcDegreeToStringConverter, new ArcDegree(45.26f)));
+        Assert.Equal("0.0º", Converte(ConvertersGuia.ArcDegreeToStringConverter, null));
 
-        Assert.Equal(1.24f, C(G.KilometerToFloatConverter, new Kilometre(1.236f)));
-        Assert.Equal(0f, C(G.KilometerToFloatConverter, null));
-        Assert.Equal(7.01f, C(G.FloatKilometerToFloatConverter, 7.0089f));
-        Assert.Equal(0f, C(G.FloatKilometerToFloatConverter, null));
-        Assert.Equal("12,35 Km", C(G.KilometerToStringConverter, new Kilometre(12.346f)));
-        Assert.Equal("0.0 km", C(G.KilometerToStringConverter, null));
+        Assert.Equal(1.24f, Converte(ConvertersGuia.KilometerToFloatConverter, new Kilometre(1.236f)));
+        Assert.Equal(0f, Converte(ConvertersGuia.KilometerToFloatConverter, null));
+        Assert.Equal(7.01f, Converte(ConvertersGuia.FloatKilometerToFloatConverter, 7.0089f));
+        Assert.Equal(0f, Converte(ConvertersGuia.FloatKilometerToFloatConverter, null));
+        Assert.Equal("12,35 Km", Converte(ConvertersGuia.KilometerToStringConverter, new Kilometre(12.346f)));
+        Assert.Equal("0.0 km", Converte(ConvertersGuia.KilometerToStringConverter, null));
 
-        Assert.Equal(12.3f, C(G.FloatMeterToFloatCentimeterConverter, 0.1234f));
-        Assert.Equal(2.5f, C(G.FloatAbsoluteConverter, -2.5f));
-        Assert.Equal(0f, C(G.FloatAbsoluteConverter, null));
+        Assert.Equal(12.3f, Converte(ConvertersGuia.FloatMeterToFloatCentimeterConverter, 0.1234f));
+        Assert.Equal(2.5f, Converte(ConvertersGuia.FloatAbsoluteConverter, -2.5f));
+        Assert.Equal(0f, Converte(ConvertersGuia.FloatAbsoluteConverter, null));
 
-        Assert.Equal("01:02:05", C(G.SecondToHourToStringConverter, 3725f));
-        Assert.Equal("00:59:59", C(G.SecondToHourToStringConverter, 3599.9f)); // truncated, not rounded
-        Assert.Equal("100:10:10", C(G.SecondToHourToStringConverter, 360610f));
-        Assert.Equal("00:00:00", C(G.SecondToHourToStringConverter, null));
+        Assert.Equal("01:02:05", Converte(ConvertersGuia.SecondToHourToStringConverter, 3725f));
+        Assert.Equal("00:59:59", Converte(ConvertersGuia.SecondToHourToStringConverter, 3599.9f)); // truncated, not rounded
+        Assert.Equal("100:10:10", Converte(ConvertersGuia.SecondToHourToStringConverter, 360610f));
+        Assert.Equal("00:00:00", Converte(ConvertersGuia.SecondToHourToStringConverter, null));
     }
 
     [AvaloniaTheory]
@@ -110,18 +109,18 @@ public class ConvertersTests
     [InlineData("", 0, 0, 0, 0)]
     public void Espessura_QuatroPartesOuZero(string texto, double l, double t, double r, double b)
     {
-        Assert.Equal(new Thickness(l, t, r, b), Margem(C(G.StringToThicknessConverter, texto)));
+        Assert.Equal(new Thickness(l, t, r, b), Margem(Converte(ConvertersGuia.StringToThicknessConverter, texto)));
     }
 
     [AvaloniaFact]
     public void Colunas_UmaColunaTemMedidasProprias()
     {
-        Assert.Equal(new Thickness(0, 0, 0, 20), Margem(C(G.ColumnsToThicknessConverter, 1)));
-        Assert.Equal(new Thickness(0), Margem(C(G.ColumnsToThicknessConverter, null)));
-        Assert.Equal(new Thickness(12), Margem(C(G.ColumnsToButtonsConverter, 1)));
-        Assert.Equal(new Thickness(24), Margem(C(G.ColumnsToButtonsConverter, 2)));
-        Assert.Equal(200d, C(G.ColumnsToWidthConverter, 1));
-        Assert.Equal(339d, C(G.ColumnsToWidthConverter, null));
+        Assert.Equal(new Thickness(0, 0, 0, 20), Margem(Converte(ConvertersGuia.ColumnsToThicknessConverter, 1)));
+        Assert.Equal(new Thickness(0), Margem(Converte(ConvertersGuia.ColumnsToThicknessConverter, null)));
+        Assert.Equal(new Thickness(12), Margem(Converte(ConvertersGuia.ColumnsToButtonsConverter, 1)));
+        Assert.Equal(new Thickness(24), Margem(Converte(ConvertersGuia.ColumnsToButtonsConverter, 2)));
+        Assert.Equal(200d, Converte(ConvertersGuia.ColumnsToWidthConverter, 1));
+        Assert.Equal(339d, Converte(ConvertersGuia.ColumnsToWidthConverter, null));
     }
 
     [AvaloniaFact]
@@ -147,8 +146,8 @@ public class ConvertersTests
     {
         IValueConverter c = new ConverterColorToBrush();
         // Channels are cast to byte: 300 wraps to 44.
-        Assert.Equal(Color.FromArgb(128, 44, 2, 3), Solida(C(c, new Cor(128, 300, 2, 3))));
-        Assert.Equal(Color.Parse("#FF00FF"), Solida(C(c, "não é cor")));
+        Assert.Equal(Color.FromArgb(128, 44, 2, 3), Solida(Converte(c, new Cor(128, 300, 2, 3))));
+        Assert.Equal(Color.Parse("#FF00FF"), Solida(Converte(c, "não é cor")));
 
         Cor Volta(object v) => Assert.IsType<Cor>(c.ConvertBack(v, typeof(Cor), null, CultureInfo.InvariantCulture));
         Assert.Equal(new Cor(10, 20, 30, 40), Volta(new SolidColorBrush(Color.FromArgb(10, 20, 30, 40))));
@@ -163,7 +162,7 @@ public class ConvertersTests
     [InlineData(4, 3)]  // right: Ilustracaotrator3
     public void DeslocamentoXTrator_SinalEscolheAImagem(int deslocamento, int lado)
     {
-        var imagem = Assert.IsType<Bitmap>(C(G.DeslocamentoXTratorImagem, deslocamento));
+        var imagem = Assert.IsType<Bitmap>(Converte(ConvertersGuia.DeslocamentoXTratorImagem, deslocamento));
         Assert.Equal(new PixelSize(lado, lado), imagem.PixelSize);
     }
 
@@ -174,9 +173,9 @@ public class ConvertersTests
         Application.Current!.Resources["IconeTesteConv"] = recurso;
         try
         {
-            Assert.Same(recurso, C(G.IconPathToDesenho, "IconeTesteConv"));
-            Assert.Equal(10, Assert.IsAssignableFrom<Geometry>(C(G.IconPathToDesenho, "M0,0 L10,10")).Bounds.Width);
-            Assert.Null(C(G.IconPathToDesenho, ""));
+            Assert.Same(recurso, Converte(ConvertersGuia.IconPathToDesenho, "IconeTesteConv"));
+            Assert.Equal(10, Assert.IsAssignableFrom<Geometry>(Converte(ConvertersGuia.IconPathToDesenho, "M0,0 L10,10")).Bounds.Width);
+            Assert.Null(Converte(ConvertersGuia.IconPathToDesenho, ""));
         }
         finally { Application.Current.Resources.Remove("IconeTesteConv"); }
     }
@@ -184,7 +183,7 @@ public class ConvertersTests
     [AvaloniaFact]
     public void IconesGuia_AlertaAtivoMostraOIconeDeAlerta()
     {
-        IMultiValueConverter c = G.IconesGuia;
+        IMultiValueConverter c = ConvertersGuia.IconesGuia;
         Geometry alerta = Geometry.Parse("M0,0 L1,1"), icone = Geometry.Parse("M0,0 L2,2");
         var item = new BotaoBarraInfo3D { NomeAlerta = "Gps" };
         object Icone(params string[] ativos) => c.Convert(new List<object>
@@ -202,27 +201,27 @@ public class ConvertersTests
     [AvaloniaFact]
     public void PequenasRegras_TextosEstadosEDesenhos()
     {
-        Assert.Equal(StringsNavegacao.Ocultar, C(G.LinhaGuardadaToApagarTextConverter, null));
-        Assert.Equal(StringsNavegacao.Ocultar, C(G.LinhaGuardadaToApagarTextConverter, new ShapeCurva("a")));
-        Assert.Equal(StringsNavegacao.Mostrar, C(G.LinhaGuardadaToApagarTextConverter, new ShapeCurva("a", false)));
-        Assert.Equal(StringsNavegacao.Secao + " 3", C(G.SecaoNumConverter, 3));
-        Assert.Equal(StringsNavegacao.Secao, C(G.SecaoNumConverter, null));
+        Assert.Equal(StringsNavegacao.Ocultar, Converte(ConvertersGuia.LinhaGuardadaToApagarTextConverter, null));
+        Assert.Equal(StringsNavegacao.Ocultar, Converte(ConvertersGuia.LinhaGuardadaToApagarTextConverter, new ShapeCurva("a")));
+        Assert.Equal(StringsNavegacao.Mostrar, Converte(ConvertersGuia.LinhaGuardadaToApagarTextConverter, new ShapeCurva("a", false)));
+        Assert.Equal(StringsNavegacao.Secao + " 3", Converte(ConvertersGuia.SecaoNumConverter, 3));
+        Assert.Equal(StringsNavegacao.Secao, Converte(ConvertersGuia.SecaoNumConverter, null));
 
-        Assert.Equal(true, C(G.IndexSelectedToBoolConverter, 0));
-        Assert.Equal(false, C(G.IndexSelectedToBoolConverter, -1));
-        Assert.Equal(false, C(G.IndexSelectedToBoolConverter, null));
-        Assert.Equal(true, C(G.FloatToBoolConverter, 0f));
-        Assert.Equal(false, C(G.FloatToBoolConverter, null));
-        Assert.Equal(true, C(G.ObservableCollectionToNotBooleanConverter, null));
-        Assert.Equal(true, C(G.ObservableCollectionToNotBooleanConverter, new List<int>()));
-        Assert.Equal(false, C(G.ObservableCollectionToNotBooleanConverter, new List<int> { 1 }));
-        Assert.Equal(new Thickness(0, -270, 0, 0), Margem(C(G.BooleanToMarginConverter, true)));
-        Assert.Equal(new Thickness(0, -2000, 0, 0), Margem(C(G.BooleanToMarginConverter, null)));
+        Assert.Equal(true, Converte(ConvertersGuia.IndexSelectedToBoolConverter, 0));
+        Assert.Equal(false, Converte(ConvertersGuia.IndexSelectedToBoolConverter, -1));
+        Assert.Equal(false, Converte(ConvertersGuia.IndexSelectedToBoolConverter, null));
+        Assert.Equal(true, Converte(ConvertersGuia.FloatToBoolConverter, 0f));
+        Assert.Equal(false, Converte(ConvertersGuia.FloatToBoolConverter, null));
+        Assert.Equal(true, Converte(ConvertersGuia.ObservableCollectionToNotBooleanConverter, null));
+        Assert.Equal(true, Converte(ConvertersGuia.ObservableCollectionToNotBooleanConverter, new List<int>()));
+        Assert.Equal(false, Converte(ConvertersGuia.ObservableCollectionToNotBooleanConverter, new List<int> { 1 }));
+        Assert.Equal(new Thickness(0, -270, 0, 0), Margem(Converte(ConvertersGuia.BooleanToMarginConverter, true)));
+        Assert.Equal(new Thickness(0, -2000, 0, 0), Margem(Converte(ConvertersGuia.BooleanToMarginConverter, null)));
 
-        Assert.Equal(Color.FromArgb(1, 2, 3, 4), Solida(C(G.ColorToIbrushConverter, System.Drawing.Color.FromArgb(1, 2, 3, 4))));
-        Assert.Equal(Colors.Transparent, Solida(C(G.ColorToIbrushConverter, null)));
-        Assert.NotNull(C(G.StringToGeometryConverter, "M0,0 L1,1"));
-        Assert.Null(C(G.StringToGeometryConverter, "não é caminho"));
-        Assert.Null(C(G.MemoryStreamToBitmapConverter, null));
+        Assert.Equal(Color.FromArgb(1, 2, 3, 4), Solida(Converte(ConvertersGuia.ColorToIbrushConverter, System.Drawing.Color.FromArgb(1, 2, 3, 4))));
+        Assert.Equal(Colors.Transparent, Solida(Converte(ConvertersGuia.ColorToIbrushConverter, null)));
+        Assert.NotNull(Converte(ConvertersGuia.StringToGeometryConverter, "M0,0 L1,1"));
+        Assert.Null(Converte(ConvertersGuia.StringToGeometryConverter, "não é caminho"));
+        Assert.Null(Converte(ConvertersGuia.MemoryStreamToBitmapConverter, null));
     }
 }

@@ -28,7 +28,7 @@ public sealed class Gravador : ICommand
     public void Execute(object parameter) => Execucoes.Add(parameter);
 }
 
-/// <summary>Jobs J5 to J8: the guidance menus, the indicator bar and the style sheets.</summary>
+/// <summary>The guidance menus, the indicator bar and the style sheets.</summary>
 public class GuiaTests
 {
     private static T Nomeado<T>(Visual raiz, string nome) where T : Control => raiz.Achar<T>(c => c.Name == nome);

@@ -19,7 +19,7 @@ using Xunit;
 
 namespace Solribex.Apresentacao.Veiculo.Tests;
 
-/// <summary>Jobs J1 to J4: the settings screens as the container gives them to the host.</summary>
+/// <summary>The settings screens as the container gives them to the host.</summary>
 public class TelasConfiguracaoTests
 {
     private static T Resolver<T>() where T : Control =>

@@ -60,8 +60,8 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Conve
             if (name == null) return Brushes.Transparent;
             if (name == StringsNavegacao.AltaPrioridade)
             {
-                Color altaPrioridade = VeiculoExtensions.HexToColor("#FF575D");
-                return new SolidColorBrush(Avalonia.Media.Color.FromArgb(altaPrioridade.A, altaPrioridade.R, altaPrioridade.G, altaPrioridade.B), 1);
+                Color cor = VeiculoExtensions.HexToColor("#FF575D");
+                return new SolidColorBrush(Avalonia.Media.Color.FromArgb(cor.A, cor.R, cor.G, cor.B), 1);
             }
             if (name == StringsNavegacao.MediaPrioridade)
             {
@@ -100,14 +100,14 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Conve
 
             if (corte.Value)
             {
-                Color altaPrioridade = VeiculoExtensions.HexToColor("#76FD9E");
-                return new SolidColorBrush(Avalonia.Media.Color.FromArgb(altaPrioridade.A, altaPrioridade.R, altaPrioridade.G, altaPrioridade.B), 1);
+                Color cor = VeiculoExtensions.HexToColor("#76FD9E");
+                return new SolidColorBrush(Avalonia.Media.Color.FromArgb(cor.A, cor.R, cor.G, cor.B), 1);
 
             }
             else
             {
-                Color altaPrioridade = VeiculoExtensions.HexToColor("#5DE4FF");
-                return new SolidColorBrush(Avalonia.Media.Color.FromArgb(altaPrioridade.A, altaPrioridade.R, altaPrioridade.G, altaPrioridade.B), 1);
+                Color cor = VeiculoExtensions.HexToColor("#5DE4FF");
+                return new SolidColorBrush(Avalonia.Media.Color.FromArgb(cor.A, cor.R, cor.G, cor.B), 1);
             }
         });
 
@@ -124,13 +124,13 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Conve
 
             if (corte.Value)
             {
-                Color altaPrioridade = VeiculoExtensions.HexToColor("#E20613");
-                return new SolidColorBrush(Avalonia.Media.Color.FromArgb(altaPrioridade.A, altaPrioridade.R, altaPrioridade.G, altaPrioridade.B), 1); // Convert status true to red color
+                Color cor = VeiculoExtensions.HexToColor("#E20613");
+                return new SolidColorBrush(Avalonia.Media.Color.FromArgb(cor.A, cor.R, cor.G, cor.B), 1); // Convert status true to red color
             }
             else
             {
-                Color altaPrioridade = VeiculoExtensions.HexToColor("FCBB64");
-                return new SolidColorBrush(Avalonia.Media.Color.FromArgb(altaPrioridade.A, altaPrioridade.R, altaPrioridade.G, altaPrioridade.B), 1); // Convert status false to orange color
+                Color cor = VeiculoExtensions.HexToColor("FCBB64");
+                return new SolidColorBrush(Avalonia.Media.Color.FromArgb(cor.A, cor.R, cor.G, cor.B), 1); // Convert status false to orange color
             }
         });
 
@@ -342,17 +342,17 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Conve
         /// </summary>
         public static FuncValueConverter<int?, double?> ColumnsToWidthConverter { get; } = new FuncValueConverter<int?, double?>(num =>
         {
-            return (double)(num switch
+            return num switch
             {
                 1 => 200d,
                 _ => 339d,
-            });
+            };
         });
         public static FuncValueConverter<float?, float?> FloatKilometerToFloatConverter { get; } = new FuncValueConverter<float?, float?>(num =>
         {
             if (num != null)
             {
-                return float.Round((float)num.Value, 2);
+                return float.Round(num.Value, 2);
             }
             return num switch
             {
@@ -466,7 +466,7 @@ namespace Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Conve
         {
             if (num != null)
             {
-                return StringsNavegacao.Secao + " " + (int)num;
+                return StringsNavegacao.Secao + " " + num.Value;
             }
             return StringsNavegacao.Secao;
         });
