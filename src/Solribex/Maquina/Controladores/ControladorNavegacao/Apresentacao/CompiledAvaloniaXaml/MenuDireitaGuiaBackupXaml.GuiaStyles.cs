@@ -7,7 +7,7 @@ namespace CompiledAvaloniaXaml
         {
             var ct = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] {
             RightGuideNamespaces.Singleton,
-        }, "avares://Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao/Componentes/MenuDireitaGuia.axaml");
+        }, BaseUriDireita);
             ct.RootObject = x;
             ct.IntermediateRoot = x;
             ct.PushParent(x);

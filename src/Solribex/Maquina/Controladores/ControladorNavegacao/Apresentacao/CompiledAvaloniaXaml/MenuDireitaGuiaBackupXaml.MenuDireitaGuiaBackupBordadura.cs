@@ -17,7 +17,7 @@ namespace CompiledAvaloniaXaml
         global::Avalonia.Controls.Grid __root = new global::Avalonia.Controls.Grid();
         // Source position info is attached for diagnostics only and has no effect on layout or
         // behaviour.
-        global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(__root, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(201, 14, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+        global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(__root, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(201, 14, SourcePath));
         // The root is exposed as the intermediate root before any children are built, so lookups
         // made during the build can reach it before this method returns.
         context.IntermediateRoot = __root;
@@ -32,7 +32,7 @@ namespace CompiledAvaloniaXaml
           // by that name within its scope.
           context.AvaloniaNameScope.Register("PopupBufferBordadura", __root);
           global::Avalonia.Controls.Border border = new global::Avalonia.Controls.Border();
-          global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(border, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(202, 18, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+          global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(border, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(202, 18, SourcePath));
           ((global::System.ComponentModel.ISupportInitialize)border).BeginInit();
           __root.Children.Add(border);
           context.PushParent(border);
@@ -40,7 +40,7 @@ namespace CompiledAvaloniaXaml
             // This background brush value is repeated as the unchecked background of the three
             // selector buttons.
             border.Background = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4279242768u);
-            global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(border.Background, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(203, 21, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+            global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(border.Background, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(203, 21, SourcePath));
             // The border has a fixed size of 860 by 600, so its content does not resize the
             // dialog. Every width inside is budgeted against 860 minus the 71 side margins of the
             // content panel.
@@ -50,7 +50,7 @@ namespace CompiledAvaloniaXaml
             // The children of this stack are placed top to bottom in the order they are added:
             // title, instruction line, image, arrows, selector buttons, then actions.
             global::Avalonia.Controls.StackPanel content = new global::Avalonia.Controls.StackPanel();
-            global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(content, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(207, 22, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+            global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(content, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(207, 22, SourcePath));
             ((global::System.ComponentModel.ISupportInitialize)content).BeginInit();
             // A Border holds a single child, so all content sits under this one StackPanel.
             border.Child = content;
@@ -59,21 +59,21 @@ namespace CompiledAvaloniaXaml
               ((global::Avalonia.Layout.Layoutable)content).Margin = new global::Avalonia.Thickness(71d, 0d, 71d, 0d);
               // The title is centred with 24 above and below it.
               global::Avalonia.Controls.TextBlock title = new global::Avalonia.Controls.TextBlock();
-              global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(title, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(208, 26, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+              global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(title, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(208, 26, SourcePath));
               ((global::System.ComponentModel.ISupportInitialize)title).BeginInit();
               content.Children.Add(title);
               {
                 title.FontSize = 36d;
                 title.FontWeight = global::Avalonia.Media.FontWeight.SemiBold;
                 title.Foreground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
-                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(title.Foreground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(211, 29, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(title.Foreground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(211, 29, SourcePath));
                 ((global::Avalonia.Layout.Layoutable)title).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
                 ((global::Avalonia.Layout.Layoutable)title).Margin = new global::Avalonia.Thickness(0d, 24d, 0d, 24d);
                 title.Text = "Iniciar Bordadura!";
               }
               ((global::System.ComponentModel.ISupportInitialize)title).EndInit();
               global::Avalonia.Controls.StackPanel instructionPanel = new global::Avalonia.Controls.StackPanel();
-              global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionPanel, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(216, 26, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+              global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionPanel, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(216, 26, SourcePath));
               ((global::System.ComponentModel.ISupportInitialize)instructionPanel).BeginInit();
               content.Children.Add(instructionPanel);
               {
@@ -83,21 +83,21 @@ namespace CompiledAvaloniaXaml
                 // middle one can take a different colour.
                 instructionPanel.Orientation = global::Avalonia.Layout.Orientation.Horizontal;
                 global::Avalonia.Controls.TextBlock instructionStart = new global::Avalonia.Controls.TextBlock();
-                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionStart, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(220, 30, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionStart, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(220, 30, SourcePath));
                 ((global::System.ComponentModel.ISupportInitialize)instructionStart).BeginInit();
                 instructionPanel.Children.Add(instructionStart);
                 {
                   instructionStart.FontSize = 24d;
                   instructionStart.FontWeight = global::Avalonia.Media.FontWeight.Light;
                   instructionStart.Foreground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionStart.Foreground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(223, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionStart.Foreground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(223, 33, SourcePath));
                   // The trailing space is needed. A horizontal StackPanel puts no gap between its
                   // children, so without it "Defina a" would run into the next word.
                   instructionStart.Text = "Defina a ";
                 }
                 ((global::System.ComponentModel.ISupportInitialize)instructionStart).EndInit();
                 global::Avalonia.Controls.TextBlock instructionLimit = new global::Avalonia.Controls.TextBlock();
-                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionLimit, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(225, 30, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionLimit, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(225, 30, SourcePath));
                 ((global::System.ComponentModel.ISupportInitialize)instructionLimit).BeginInit();
                 instructionPanel.Children.Add(instructionLimit);
                 {
@@ -106,21 +106,21 @@ namespace CompiledAvaloniaXaml
                   // This brush value matches the Implemento label and the Create button
                   // background, which ties the highlighted words to those two elements.
                   instructionLimit.Foreground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4284343551u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionLimit.Foreground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(228, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionLimit.Foreground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(228, 33, SourcePath));
                   // This text ends in a space for the same reason. It separates it from "em
                   // relação ao implemento" in the next TextBlock.
                   instructionLimit.Text = "posição do limite ";
                 }
                 ((global::System.ComponentModel.ISupportInitialize)instructionLimit).EndInit();
                 global::Avalonia.Controls.TextBlock instructionImplement = new global::Avalonia.Controls.TextBlock();
-                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionImplement, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(230, 30, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionImplement, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(230, 30, SourcePath));
                 ((global::System.ComponentModel.ISupportInitialize)instructionImplement).BeginInit();
                 instructionPanel.Children.Add(instructionImplement);
                 {
                   instructionImplement.FontSize = 24d;
                   instructionImplement.FontWeight = global::Avalonia.Media.FontWeight.Light;
                   instructionImplement.Foreground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionImplement.Foreground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(233, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionImplement.Foreground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(233, 33, SourcePath));
                   instructionImplement.Text = "em relação ao implemento";
                 }
                 ((global::System.ComponentModel.ISupportInitialize)instructionImplement).EndInit();
@@ -128,7 +128,7 @@ namespace CompiledAvaloniaXaml
               ((global::System.ComponentModel.ISupportInitialize)instructionPanel).EndInit();
               // The image is 95 by 144 and centred by the stack, with the arrows below it.
               global::Avalonia.Controls.Image tractorImage = new global::Avalonia.Controls.Image();
-              global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(tractorImage, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(237, 26, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+              global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(tractorImage, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(237, 26, SourcePath));
               ((global::System.ComponentModel.ISupportInitialize)tractorImage).BeginInit();
               content.Children.Add(tractorImage);
               context.PushParent(tractorImage);
@@ -137,7 +137,7 @@ namespace CompiledAvaloniaXaml
                 ((global::Avalonia.Layout.Layoutable)tractorImage).Margin = new global::Avalonia.Thickness(0d, 0d, 0d, 0d);
                 // The converter turns the path string into the image source once, at build time.
                 global::Avalonia.Markup.Xaml.Converters.BitmapTypeConverter bitmapConverter = new global::Avalonia.Markup.Xaml.Converters.BitmapTypeConverter();
-                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(bitmapConverter, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(240, 29, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(bitmapConverter, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(240, 29, SourcePath));
                 // The image path is converted with the invariant culture and resolved against the
                 // context. If Trator.png is not found at that location, the converter fails while
                 // the dialog is being built.
@@ -147,7 +147,7 @@ namespace CompiledAvaloniaXaml
               context.PopParent();
               ((global::System.ComponentModel.ISupportInitialize)tractorImage).EndInit();
               global::Avalonia.Controls.Grid indicatorGrid = new global::Avalonia.Controls.Grid();
-              global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(indicatorGrid, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(243, 26, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+              global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(indicatorGrid, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(243, 26, SourcePath));
               ((global::System.ComponentModel.ISupportInitialize)indicatorGrid).BeginInit();
               content.Children.Add(indicatorGrid);
               {
@@ -162,7 +162,7 @@ namespace CompiledAvaloniaXaml
                 };
                 ((global::Avalonia.Layout.Layoutable)indicatorGrid).Margin = new global::Avalonia.Thickness(0d, 25d, 0d, 0d);
                 global::Avalonia.Controls.Grid leftArrow = new global::Avalonia.Controls.Grid();
-                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftArrow, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(244, 30, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftArrow, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(244, 30, SourcePath));
                 ((global::System.ComponentModel.ISupportInitialize)leftArrow).BeginInit();
                 indicatorGrid.Children.Add(leftArrow);
                 {
@@ -170,7 +170,7 @@ namespace CompiledAvaloniaXaml
                   // arrow goes in the third. The middle column holds the Implemento label.
                   global::Avalonia.Controls.Grid.SetColumn(leftArrow, 0);
                   global::Avalonia.Controls.Shapes.Line leftLine = new global::Avalonia.Controls.Shapes.Line();
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftLine, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(245, 34, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftLine, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(245, 34, SourcePath));
                   ((global::System.ComponentModel.ISupportInitialize)leftLine).BeginInit();
                   leftArrow.Children.Add(leftLine);
                   {
@@ -182,7 +182,7 @@ namespace CompiledAvaloniaXaml
                     ((global::Avalonia.Layout.Layoutable)leftLine).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Left;
                     leftLine.StartPoint = new global::Avalonia.Point(0d, 0d);
                     leftLine.Stroke = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
-                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftLine.Stroke, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(250, 37, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftLine.Stroke, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(250, 37, SourcePath));
                     // Avalonia scales dash lengths by stroke thickness. With a thickness of 3,
                     // each dash and each gap is 12 units long, so a 224-long line holds about 9.3
                     // dash-gap periods.
@@ -198,12 +198,12 @@ namespace CompiledAvaloniaXaml
                   }
                   ((global::System.ComponentModel.ISupportInitialize)leftLine).EndInit();
                   global::Avalonia.Controls.Shapes.Polygon leftHead = new global::Avalonia.Controls.Shapes.Polygon();
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftHead, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(255, 34, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftHead, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(255, 34, SourcePath));
                   ((global::System.ComponentModel.ISupportInitialize)leftHead).BeginInit();
                   leftArrow.Children.Add(leftHead);
                   {
                     leftHead.Fill = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
-                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftHead.Fill, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(256, 37, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftHead.Fill, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(256, 37, SourcePath));
                     global::Avalonia.Controls.Grid.SetColumn(leftHead, 0);
                     ((global::Avalonia.Layout.Layoutable)leftHead).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Left;
                     ((global::Avalonia.Layout.Layoutable)leftHead).Margin = new global::Avalonia.Thickness(0d, 8d, 0d, 0d);
@@ -216,7 +216,7 @@ namespace CompiledAvaloniaXaml
                       new global::Avalonia.Point(0d, -8d)
                     };
                     leftHead.Stroke = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
-                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftHead.Stroke, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(261, 37, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftHead.Stroke, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(261, 37, SourcePath));
                     leftHead.StrokeThickness = 0d;
                     ((global::Avalonia.Layout.Layoutable)leftHead).VerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
                   }
@@ -224,14 +224,14 @@ namespace CompiledAvaloniaXaml
                 }
                 ((global::System.ComponentModel.ISupportInitialize)leftArrow).EndInit();
                 global::Avalonia.Controls.TextBlock implementLabel = new global::Avalonia.Controls.TextBlock();
-                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(implementLabel, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(266, 30, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(implementLabel, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(266, 30, SourcePath));
                 ((global::System.ComponentModel.ISupportInitialize)implementLabel).BeginInit();
                 indicatorGrid.Children.Add(implementLabel);
                 {
                   implementLabel.FontSize = 24d;
                   implementLabel.FontWeight = global::Avalonia.Media.FontWeight.Light;
                   implementLabel.Foreground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4284343551u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(implementLabel.Foreground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(269, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(implementLabel.Foreground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(269, 33, SourcePath));
                   // This label takes the middle column, between the two arrows. Moving it would
                   // break the picture of limits on either side of the implement.
                   global::Avalonia.Controls.Grid.SetColumn(implementLabel, 1);
@@ -240,13 +240,13 @@ namespace CompiledAvaloniaXaml
                 }
                 ((global::System.ComponentModel.ISupportInitialize)implementLabel).EndInit();
                 global::Avalonia.Controls.Grid rightArrow = new global::Avalonia.Controls.Grid();
-                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightArrow, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(274, 30, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightArrow, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(274, 30, SourcePath));
                 ((global::System.ComponentModel.ISupportInitialize)rightArrow).BeginInit();
                 indicatorGrid.Children.Add(rightArrow);
                 {
                   global::Avalonia.Controls.Grid.SetColumn(rightArrow, 2);
                   global::Avalonia.Controls.Shapes.Line rightLine = new global::Avalonia.Controls.Shapes.Line();
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightLine, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(275, 34, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightLine, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(275, 34, SourcePath));
                   ((global::System.ComponentModel.ISupportInitialize)rightLine).BeginInit();
                   rightArrow.Children.Add(rightLine);
                   {
@@ -262,7 +262,7 @@ namespace CompiledAvaloniaXaml
                     ((global::Avalonia.Layout.Layoutable)rightLine).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Right;
                     rightLine.StartPoint = new global::Avalonia.Point(0d, 0d);
                     rightLine.Stroke = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
-                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightLine.Stroke, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(280, 37, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightLine.Stroke, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(280, 37, SourcePath));
                     rightLine.StrokeDashArray = new global::Avalonia.Collections.AvaloniaList<double>(2)
                     {
                       4d,
@@ -273,12 +273,12 @@ namespace CompiledAvaloniaXaml
                   }
                   ((global::System.ComponentModel.ISupportInitialize)rightLine).EndInit();
                   global::Avalonia.Controls.Shapes.Polygon rightHead = new global::Avalonia.Controls.Shapes.Polygon();
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightHead, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(285, 34, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightHead, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(285, 34, SourcePath));
                   ((global::System.ComponentModel.ISupportInitialize)rightHead).BeginInit();
                   rightArrow.Children.Add(rightHead);
                   {
                     rightHead.Fill = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
-                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightHead.Fill, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(286, 37, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightHead.Fill, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(286, 37, SourcePath));
                     // As with the line, column 0 here is inside the right arrow's own grid.
                     global::Avalonia.Controls.Grid.SetColumn(rightHead, 0);
                     ((global::Avalonia.Layout.Layoutable)rightHead).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Right;
@@ -293,7 +293,7 @@ namespace CompiledAvaloniaXaml
                       new global::Avalonia.Point(0d, -8d)
                     };
                     rightHead.Stroke = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
-                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightHead.Stroke, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(291, 37, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightHead.Stroke, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(291, 37, SourcePath));
                     rightHead.StrokeThickness = 0d;
                     ((global::Avalonia.Layout.Layoutable)rightHead).VerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
                   }
@@ -303,7 +303,7 @@ namespace CompiledAvaloniaXaml
               }
               ((global::System.ComponentModel.ISupportInitialize)indicatorGrid).EndInit();
               global::Avalonia.Controls.Grid bufferButtons = new global::Avalonia.Controls.Grid();
-              global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(bufferButtons, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(297, 26, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+              global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(bufferButtons, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(297, 26, SourcePath));
               ((global::System.ComponentModel.ISupportInitialize)bufferButtons).BeginInit();
               content.Children.Add(bufferButtons);
               context.PushParent(bufferButtons);
@@ -319,7 +319,7 @@ namespace CompiledAvaloniaXaml
                 };
                 ((global::Avalonia.Layout.Layoutable)bufferButtons).Margin = new global::Avalonia.Thickness(0d, 25d, 0d, 0d);
                 global::Solribex.Apresentacao.Avalonia.Buttons.GroupButton leftButton = new global::Solribex.Apresentacao.Avalonia.Buttons.GroupButton();
-                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(298, 30, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(298, 30, SourcePath));
                 ((global::System.ComponentModel.ISupportInitialize)leftButton).BeginInit();
                 // The left button is aligned Left, the centre one Center and the right one Right.
                 // The outer buttons therefore line up with the outer ends of the dashed lines
@@ -339,7 +339,7 @@ namespace CompiledAvaloniaXaml
                   // the ancestor still builds, but the binding then fails silently. The same name
                   // is repeated for the centre and right buttons and must change in all three.
                   global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension leftBinding = new global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension("BufferSelecionado");
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftBinding, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(304, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftBinding, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(304, 33, SourcePath));
                   // The binding is pushed as the current parent so the static resource lookup for
                   // its converter starts from the binding and walks up through the button, the
                   // grid and the root. It must be popped before the binding is applied.
@@ -355,7 +355,7 @@ namespace CompiledAvaloniaXaml
                     // reachable from here or from application resources when the dialog is
                     // created.
                     global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension leftConverter = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("BoolGroupButtonConverter");
-                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftConverter, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(304, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftConverter, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(304, 33, SourcePath));
                     leftBinding.Converter = (global::Avalonia.Data.Converters.IValueConverter)leftConverter.ProvideValue(context);
                     // The parameter is the string "-1", not a number. Left, centre and right pass
                     // "-1", "0" and "1", and that difference is the only thing that gives each
@@ -379,13 +379,13 @@ namespace CompiledAvaloniaXaml
                   // The checked background and checked border use the same brush value, so a
                   // selected button shows no separate outline.
                   leftButton.VCheckedBackground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4282627803u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VCheckedBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(309, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VCheckedBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(309, 33, SourcePath));
                   leftButton.VCheckedBorderBrush = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4282627803u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VCheckedBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(310, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VCheckedBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(310, 33, SourcePath));
                   // The checked text colour is the same brush value used as the foreground on
                   // Cancel and Create.
                   leftButton.VCheckedTextForeground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4278190080u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VCheckedTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(311, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VCheckedTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(311, 33, SourcePath));
                   // VCornerRadius repeats the 35 set on the control's own CornerRadius. With a
                   // height of 70, a radius of 35 makes the ends fully round.
                   leftButton.VCornerRadius = new global::Avalonia.CornerRadius(35d, 35d, 35d, 35d);
@@ -394,20 +394,20 @@ namespace CompiledAvaloniaXaml
                   // background, so unselected buttons blend into the dialog and show mainly their
                   // border and text.
                   leftButton.VNormalBackground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4279242768u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VNormalBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(314, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VNormalBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(314, 33, SourcePath));
                   leftButton.VNormalBorderBrush = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4288544255u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VNormalBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(315, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VNormalBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(315, 33, SourcePath));
                   leftButton.VPointeroverBackgroundColor = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4280427815u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VPointeroverBackgroundColor, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(316, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VPointeroverBackgroundColor, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(316, 33, SourcePath));
                   leftButton.VPointeroverBorderBrush = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4288544255u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VPointeroverBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(317, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VPointeroverBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(317, 33, SourcePath));
                   leftButton.VPointeroverTextForeground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4288544255u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VPointeroverTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(318, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VPointeroverTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(318, 33, SourcePath));
                   // VText is the label shown on the button. The position it stands for comes from
                   // the "-1" converter parameter, not from this text.
                   leftButton.VText = "Esquerda";
                   leftButton.VTextForeground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4288544255u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(320, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(320, 33, SourcePath));
                   leftButton.VTextHorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
                   leftButton.VTextVerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
                   ((global::Avalonia.Layout.Layoutable)leftButton).Width = 200d;
@@ -419,7 +419,7 @@ namespace CompiledAvaloniaXaml
                 context.PopParent();
                 ((global::System.ComponentModel.ISupportInitialize)leftButton).EndInit();
                 global::Solribex.Apresentacao.Avalonia.Buttons.GroupButton centerButton = new global::Solribex.Apresentacao.Avalonia.Buttons.GroupButton();
-                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(326, 30, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(326, 30, SourcePath));
                 ((global::System.ComponentModel.ISupportInitialize)centerButton).BeginInit();
                 bufferButtons.Children.Add(centerButton);
                 context.PushParent(centerButton);
@@ -430,12 +430,12 @@ namespace CompiledAvaloniaXaml
                   ((global::Avalonia.Layout.Layoutable)centerButton).Height = 70d;
                   ((global::Avalonia.Layout.Layoutable)centerButton).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
                   global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension centerBinding = new global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension("BufferSelecionado");
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerBinding, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(332, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerBinding, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(332, 33, SourcePath));
                   context.PushParent(centerBinding);
                   {
                     centerBinding.RelativeSource = new global::Avalonia.Data.RelativeSource(global::Avalonia.Data.RelativeSourceMode.FindAncestor) { AncestorType = typeof(global::Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Componentes.MenuDireitaGuiaBackup) };
                     global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension centerConverter = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("BoolGroupButtonConverter");
-                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerConverter, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(332, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerConverter, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(332, 33, SourcePath));
                     centerBinding.Converter = (global::Avalonia.Data.Converters.IValueConverter)centerConverter.ProvideValue(context);
                     // The centre button passes "0", between the left "-1" and the right "1".
                     // Changing one of these strings without the others lets two buttons answer to
@@ -449,27 +449,27 @@ namespace CompiledAvaloniaXaml
                   ((global::Avalonia.AvaloniaObject)centerButton).Bind(global::Avalonia.Controls.Primitives.ToggleButton.IsCheckedProperty, centerIsChecked);
                   centerButton.VBorderThickness = new global::Avalonia.Thickness(2d, 2d, 2d, 2d);
                   centerButton.VCheckedBackground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4282627803u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VCheckedBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(337, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VCheckedBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(337, 33, SourcePath));
                   centerButton.VCheckedBorderBrush = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4282627803u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VCheckedBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(338, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VCheckedBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(338, 33, SourcePath));
                   centerButton.VCheckedTextForeground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4278190080u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VCheckedTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(339, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VCheckedTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(339, 33, SourcePath));
                   centerButton.VCornerRadius = new global::Avalonia.CornerRadius(35d, 35d, 35d, 35d);
                   centerButton.VFontSize = 32d;
                   centerButton.VNormalBackground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4279242768u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VNormalBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(342, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VNormalBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(342, 33, SourcePath));
                   centerButton.VNormalBorderBrush = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4288544255u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VNormalBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(343, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VNormalBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(343, 33, SourcePath));
                   centerButton.VPointeroverBackgroundColor = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4280427815u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VPointeroverBackgroundColor, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(344, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VPointeroverBackgroundColor, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(344, 33, SourcePath));
                   centerButton.VPointeroverBorderBrush = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4288544255u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VPointeroverBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(345, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VPointeroverBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(345, 33, SourcePath));
                   centerButton.VPointeroverTextForeground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4288544255u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VPointeroverTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(346, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VPointeroverTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(346, 33, SourcePath));
                   // The label reads "Ao Centro", and its position value is the "0" parameter.
                   centerButton.VText = "Ao Centro";
                   centerButton.VTextForeground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4288544255u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(348, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(348, 33, SourcePath));
                   centerButton.VTextHorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
                   centerButton.VTextVerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
                   ((global::Avalonia.Layout.Layoutable)centerButton).Width = 200d;
@@ -481,7 +481,7 @@ namespace CompiledAvaloniaXaml
                 context.PopParent();
                 ((global::System.ComponentModel.ISupportInitialize)centerButton).EndInit();
                 global::Solribex.Apresentacao.Avalonia.Buttons.GroupButton rightButton = new global::Solribex.Apresentacao.Avalonia.Buttons.GroupButton();
-                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(354, 30, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(354, 30, SourcePath));
                 ((global::System.ComponentModel.ISupportInitialize)rightButton).BeginInit();
                 bufferButtons.Children.Add(rightButton);
                 context.PushParent(rightButton);
@@ -492,12 +492,12 @@ namespace CompiledAvaloniaXaml
                   ((global::Avalonia.Layout.Layoutable)rightButton).Height = 70d;
                   ((global::Avalonia.Layout.Layoutable)rightButton).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Right;
                   global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension rightBinding = new global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension("BufferSelecionado");
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightBinding, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(360, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightBinding, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(360, 33, SourcePath));
                   context.PushParent(rightBinding);
                   {
                     rightBinding.RelativeSource = new global::Avalonia.Data.RelativeSource(global::Avalonia.Data.RelativeSourceMode.FindAncestor) { AncestorType = typeof(global::Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Componentes.MenuDireitaGuiaBackup) };
                     global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension rightConverter = new global::Avalonia.Markup.Xaml.MarkupExtensions.StaticResourceExtension("BoolGroupButtonConverter");
-                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightConverter, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(360, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                    global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightConverter, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(360, 33, SourcePath));
                     rightBinding.Converter = (global::Avalonia.Data.Converters.IValueConverter)rightConverter.ProvideValue(context);
                     // The right button passes "1", mirroring the left button's "-1".
                     rightBinding.ConverterParameter = "1";
@@ -509,27 +509,27 @@ namespace CompiledAvaloniaXaml
                   ((global::Avalonia.AvaloniaObject)rightButton).Bind(global::Avalonia.Controls.Primitives.ToggleButton.IsCheckedProperty, rightIsChecked);
                   rightButton.VBorderThickness = new global::Avalonia.Thickness(2d, 2d, 2d, 2d);
                   rightButton.VCheckedBackground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4282627803u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VCheckedBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(365, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VCheckedBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(365, 33, SourcePath));
                   rightButton.VCheckedBorderBrush = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4282627803u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VCheckedBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(366, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VCheckedBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(366, 33, SourcePath));
                   rightButton.VCheckedTextForeground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4278190080u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VCheckedTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(367, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VCheckedTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(367, 33, SourcePath));
                   rightButton.VCornerRadius = new global::Avalonia.CornerRadius(35d, 35d, 35d, 35d);
                   rightButton.VFontSize = 32d;
                   rightButton.VNormalBackground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4279242768u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VNormalBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(370, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VNormalBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(370, 33, SourcePath));
                   rightButton.VNormalBorderBrush = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4288544255u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VNormalBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(371, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VNormalBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(371, 33, SourcePath));
                   rightButton.VPointeroverBackgroundColor = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4280427815u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VPointeroverBackgroundColor, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(372, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VPointeroverBackgroundColor, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(372, 33, SourcePath));
                   rightButton.VPointeroverBorderBrush = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4288544255u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VPointeroverBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(373, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VPointeroverBorderBrush, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(373, 33, SourcePath));
                   rightButton.VPointeroverTextForeground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4288544255u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VPointeroverTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(374, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VPointeroverTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(374, 33, SourcePath));
                   // The label reads "Direita", and its position value is the "1" parameter.
                   rightButton.VText = "Direita";
                   rightButton.VTextForeground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4288544255u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(376, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(376, 33, SourcePath));
                   rightButton.VTextHorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
                   rightButton.VTextVerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
                   ((global::Avalonia.Layout.Layoutable)rightButton).Width = 200d;
@@ -544,7 +544,7 @@ namespace CompiledAvaloniaXaml
               context.PopParent();
               ((global::System.ComponentModel.ISupportInitialize)bufferButtons).EndInit();
               global::Avalonia.Controls.StackPanel actionsPanel = new global::Avalonia.Controls.StackPanel();
-              global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(actionsPanel, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(383, 26, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+              global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(actionsPanel, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(383, 26, SourcePath));
               ((global::System.ComponentModel.ISupportInitialize)actionsPanel).BeginInit();
               content.Children.Add(actionsPanel);
               context.PushParent(actionsPanel);
@@ -554,7 +554,7 @@ namespace CompiledAvaloniaXaml
                 // Cancel is added before Create, so it appears to the left.
                 actionsPanel.Orientation = global::Avalonia.Layout.Orientation.Horizontal;
                 global::Solribex.Apresentacao.Avalonia.Buttons.VButton cancelButton = new global::Solribex.Apresentacao.Avalonia.Buttons.VButton();
-                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(cancelButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(387, 30, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(cancelButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(387, 30, SourcePath));
                 ((global::System.ComponentModel.ISupportInitialize)cancelButton).BeginInit();
                 actionsPanel.Children.Add(cancelButton);
                 context.PushParent(cancelButton);
@@ -567,7 +567,7 @@ namespace CompiledAvaloniaXaml
                     .VisualAncestor(typeof(global::Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.DialogHost), 0)
                     .Property(global::Solribex.Apresentacao.Avalonia.PopUp.DialogHostComp.DialogHost.CloseDialogCommandProperty, global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindings.PropertyInfoAccessorFactory.CreateAvaloniaPropertyAccessor)
                     .Build());
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(cancelBinding, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(388, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(cancelBinding, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(388, 33, SourcePath));
                   // The compiled binding also reads its target property from the context. This
                   // step follows the same set, provide, then clear order as the reflection
                   // bindings.
@@ -583,13 +583,13 @@ namespace CompiledAvaloniaXaml
                   cancelButton.VCornerRadius = new global::Avalonia.CornerRadius(8d, 8d, 8d, 8d);
                   cancelButton.VFontSize = 32d;
                   cancelButton.VNormalBackground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4293914607u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(cancelButton.VNormalBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(393, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(cancelButton.VNormalBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(393, 33, SourcePath));
                   cancelButton.VNormalForeground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4278190080u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(cancelButton.VNormalForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(394, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(cancelButton.VNormalForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(394, 33, SourcePath));
                   cancelButton.VPressedBackground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4290756543u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(cancelButton.VPressedBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(395, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(cancelButton.VPressedBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(395, 33, SourcePath));
                   cancelButton.VPressedForeground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4278190080u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(cancelButton.VPressedForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(396, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(cancelButton.VPressedForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(396, 33, SourcePath));
                   cancelButton.VText = "Cancelar";
                   cancelButton.VTextHorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
                   cancelButton.VTextVerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
@@ -598,7 +598,7 @@ namespace CompiledAvaloniaXaml
                 context.PopParent();
                 ((global::System.ComponentModel.ISupportInitialize)cancelButton).EndInit();
                 global::Solribex.Apresentacao.Avalonia.Buttons.VButton createButton = new global::Solribex.Apresentacao.Avalonia.Buttons.VButton();
-                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(createButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(402, 30, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(createButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(402, 30, SourcePath));
                 ((global::System.ComponentModel.ISupportInitialize)createButton).BeginInit();
                 actionsPanel.Children.Add(createButton);
                 context.PushParent(createButton);
@@ -608,7 +608,7 @@ namespace CompiledAvaloniaXaml
                   // different ancestors being present. Because this is a reflection binding, a
                   // renamed ComandoIniciarBordadura fails only at run time.
                   global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension createBinding = new global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension("ComandoIniciarBordadura");
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(createBinding, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(403, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(createBinding, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(403, 33, SourcePath));
                   context.PushParent(createBinding);
                   {
                     createBinding.RelativeSource = new global::Avalonia.Data.RelativeSource(global::Avalonia.Data.RelativeSourceMode.FindAncestor) { AncestorType = typeof(global::Solribex.Maquina.Controladores.ControladorNavegacao.Apresentacao.Componentes.MenuDireitaGuiaBackup) };
@@ -627,15 +627,15 @@ namespace CompiledAvaloniaXaml
                   // The normal background of Create reuses the brush value of the highlighted
                   // instruction text and the Implemento label.
                   createButton.VNormalBackground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4284343551u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(createButton.VNormalBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(409, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(createButton.VNormalBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(409, 33, SourcePath));
                   createButton.VNormalForeground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4278190080u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(createButton.VNormalForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(410, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(createButton.VNormalForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(410, 33, SourcePath));
                   // The pressed background of Create reuses the checked brush value of the
                   // selector buttons.
                   createButton.VPressedBackground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4282627803u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(createButton.VPressedBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(411, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(createButton.VPressedBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(411, 33, SourcePath));
                   createButton.VPressedForeground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4278190080u);
-                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(createButton.VPressedForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(412, 33, @"C:\Gitlab-Runner\workspaces\bash\builds\dDoxCnU6M\0\maquina\controladores\veiculo\src\ControladorNavegacao.Apresentacao\Componentes/MenuDireitaGuiaBackup.axaml"));
+                  global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(createButton.VPressedForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(412, 33, SourcePath));
                   createButton.VText = "Criar";
                   createButton.VTextHorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
                   createButton.VTextVerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
