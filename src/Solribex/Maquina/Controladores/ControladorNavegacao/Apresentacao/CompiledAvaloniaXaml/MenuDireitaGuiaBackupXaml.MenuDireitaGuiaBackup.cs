@@ -35,15 +35,15 @@ public partial class MenuDireitaGuiaBackupXaml
         /// override them. Named parts are registered in the given name scope so that the
         /// element-name bindings further down can find them.
         /// </summary>
-        public static object BuildMenuDireitaRoot(IServiceProvider e)
+        public static object BuildMenuDireitaRoot(IServiceProvider serviceProvider)
         {
             var prioridade = BindingPriority.Template;
             // The name scope can be absent. In that case registrations are skipped and the
             // element-name bindings for the pop-ups have nothing to resolve.
-            var nomes = e.GetService(typeof(INameScope)) as INameScope;
+            var nomes = serviceProvider.GetService(typeof(INameScope)) as INameScope;
             // Base for the relative asset paths passed to CriarImagem. A null value leaves
             // AssetLoader with only the relative URI.
-            var baseUri = (e.GetService(typeof(IUriContext)) as IUriContext)?.BaseUri;
+            var baseUri = (serviceProvider.GetService(typeof(IUriContext)) as IUriContext)?.BaseUri;
 
             // Loads the bitmap eagerly at build time. A missing asset throws while the template is
             // built, not when the image is shown.
@@ -192,7 +192,7 @@ public partial class MenuDireitaGuiaBackupXaml
             botoesMenuDireita.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, prioridade);
             // The panel is created by BuildBotoesItemsPanel for each ItemsControl instance, so each
             // instance gets its own panel.
-            botoesMenuDireita.SetValue(ItemsControl.ItemsPanelProperty, new FuncTemplate<Panel>(() => (Panel)BuildBotoesItemsPanel(e)), prioridade);
+            botoesMenuDireita.SetValue(ItemsControl.ItemsPanelProperty, new FuncTemplate<Panel>(() => (Panel)BuildBotoesItemsPanel(serviceProvider)), prioridade);
             // This style reaches only the ContentPresenter wrappers that are direct children of
             // the ItemsControl. It spaces the items without touching the buttons themselves.
             botoesMenuDireita.Styles.Add(new Style(s => s.OfType<ItemsControl>().Child().OfType<ContentPresenter>())
@@ -201,7 +201,7 @@ public partial class MenuDireitaGuiaBackupXaml
             });
             // Each item becomes a button from BuildButton. Items that are not BotaoBarraInfo3D do
             // not match this typed template.
-            botoesMenuDireita.SetValue(ItemsControl.ItemTemplateProperty, new FuncDataTemplate<BotaoBarraInfo3D>((item, escopo) => (Control)BuildButton(e)), prioridade);
+            botoesMenuDireita.SetValue(ItemsControl.ItemTemplateProperty, new FuncDataTemplate<BotaoBarraInfo3D>((item, escopo) => (Control)BuildButton(serviceProvider)), prioridade);
 
             // Distance readout at the bottom of the menu panel, 25 units above its lower edge. It
             // is overlaid on the items in the same grid cell.
@@ -308,7 +308,7 @@ public partial class MenuDireitaGuiaBackupXaml
             popupSetaBandeira.SetValue(TemplatedControl.BackgroundProperty, new ImmutableSolidColorBrush(0x00FFFFFF), prioridade);
             // The static resources are resolved once, while the tree is built. A resource key that
             // cannot be found makes the build fail, not the first opening of the dialog.
-            popupSetaBandeira.SetValue(DialogHost.DialogContentTemplateProperty, new StaticResourceExtension("PopupSetaBandeira").ProvideValue(e), prioridade);
+            popupSetaBandeira.SetValue(DialogHost.DialogContentTemplateProperty, new StaticResourceExtension("PopupSetaBandeira").ProvideValue(serviceProvider), prioridade);
             popupSetaBandeira.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, prioridade);
             // Identifier is the key callers use to open a dialog in this host. It must stay unique
             // among the hosts on screen.
@@ -327,7 +327,7 @@ public partial class MenuDireitaGuiaBackupXaml
 
             var popupGerenciarAb = new DialogHost();
             gradePopups.Children.Add(popupGerenciarAb);
-            popupGerenciarAb.SetValue(DialogHost.DialogContentTemplateProperty, new StaticResourceExtension("PopupGerenciarAbTemplate").ProvideValue(e), prioridade);
+            popupGerenciarAb.SetValue(DialogHost.DialogContentTemplateProperty, new StaticResourceExtension("PopupGerenciarAbTemplate").ProvideValue(serviceProvider), prioridade);
             popupGerenciarAb.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, prioridade);
             popupGerenciarAb.Identifier = "PopupGerenciarAb";
             popupGerenciarAb.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, prioridade);
@@ -339,7 +339,7 @@ public partial class MenuDireitaGuiaBackupXaml
 
             var popupBufferBordadura = new DialogHost();
             gradePopups.Children.Add(popupBufferBordadura);
-            popupBufferBordadura.SetValue(DialogHost.DialogContentTemplateProperty, new StaticResourceExtension("PopupBufferBordaduraTemplate").ProvideValue(e), prioridade);
+            popupBufferBordadura.SetValue(DialogHost.DialogContentTemplateProperty, new StaticResourceExtension("PopupBufferBordaduraTemplate").ProvideValue(serviceProvider), prioridade);
             popupBufferBordadura.SetValue(Layoutable.HorizontalAlignmentProperty, HorizontalAlignment.Center, prioridade);
             popupBufferBordadura.Identifier = "PopupBufferBordadura";
             popupBufferBordadura.SetValue(Layoutable.VerticalAlignmentProperty, VerticalAlignment.Center, prioridade);

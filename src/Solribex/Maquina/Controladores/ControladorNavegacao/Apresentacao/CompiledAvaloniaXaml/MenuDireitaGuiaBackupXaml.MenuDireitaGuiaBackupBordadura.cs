@@ -9,11 +9,11 @@ namespace CompiledAvaloniaXaml
       /// to their parent before their properties are set, and each element is bracketed by
       /// BeginInit and EndInit so its initialisation completes as a unit.
       /// </summary>
-      public static object BuildPopupBufferBordadura(global::System.IServiceProvider param)
+      public static object BuildPopupBufferBordadura(global::System.IServiceProvider serviceProvider)
       {
         // The context carries the parent stack, the name scope and the target property used by the
         // markup extensions below. It is created from the service provider passed in.
-        XamlIlContext.Context<global::Avalonia.Styling.Styles> context = CreateContext(param);
+        XamlIlContext.Context<global::Avalonia.Styling.Styles> context = CreateContext(serviceProvider);
         global::Avalonia.Controls.Grid __root = new global::Avalonia.Controls.Grid();
         // Source position info is attached for diagnostics only and has no effect on layout or
         // behaviour.

@@ -21,7 +21,7 @@ namespace CompiledAvaloniaXaml {
             /// <summary>
             /// The service provider is never read here.
             /// </summary>
-            public static global::System.Object BuildButton(global::System.IServiceProvider next)
+            public static global::System.Object BuildButton(global::System.IServiceProvider serviceProvider)
             {
                 var botao = new VButton();
                 botao.BeginInit();

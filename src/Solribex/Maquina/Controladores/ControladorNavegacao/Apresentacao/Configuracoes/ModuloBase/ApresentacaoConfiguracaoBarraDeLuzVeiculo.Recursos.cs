@@ -26,35 +26,35 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
     /// InitializeComponent(bool) that the XAML compiler generates for it; that loader makes its own
     /// root service provider.
     /// </summary>
-    private static void PopulateComponent(IServiceProvider serviceProvider, ApresentacaoConfiguracaoBarraDeLuzVeiculo e)
+    private static void PopulateComponent(IServiceProvider serviceProvider, ApresentacaoConfiguracaoBarraDeLuzVeiculo tela)
     {
-        e.InitializeComponent(true);
+        tela.InitializeComponent(true);
     }
 
     /// <summary>
     /// When a populate delegate is set it replaces the generated population entirely, and the root
     /// service provider is never created.
     /// </summary>
-    private static void Populate(ApresentacaoConfiguracaoBarraDeLuzVeiculo e)
+    private static void Populate(ApresentacaoConfiguracaoBarraDeLuzVeiculo tela)
     {
         if (populateDelegate != null)
         {
-            populateDelegate(e);
+            populateDelegate(tela);
             return;
         }
 
-        PopulateComponent(XamlIlRuntimeHelpers.CreateRootServiceProviderV3(null), e);
+        PopulateComponent(XamlIlRuntimeHelpers.CreateRootServiceProviderV3(null), tela);
     }
 
     private partial class ViewBuilders
     {
-        public static object BuildChevronGeometry(IServiceProvider e)
+        public static object BuildChevronGeometry(IServiceProvider serviceProvider)
         {
             return StreamGeometry.Parse(
                 "M21.375,50C20.53125,50 19.78125,49.71875 19.21875,49.15625L1.21875,31.15625C0,30.03125 0,28.0625 1.21875,26.9375L19.21875,8.9375C20.34375,7.71875 22.3125,7.71875 23.4375,8.9375C24.65625,10.0625 24.65625,12.03125 23.4375,13.15625L7.59375,29L23.4375,44.9375C24.65625,46.0625 24.65625,48.03125 23.4375,49.15625C22.875,49.71875 22.125,50 21.375,50z M39.375,50C38.53125,50 37.78125,49.71875 37.21875,49.15625C36,48.03125 36,46.0625 37.21875,44.9375L53.0625,29L37.21875,13.15625C36,12.03125 36,10.0625 37.21875,8.9375C38.34375,7.71875 40.3125,7.71875 41.4375,8.9375L59.4375,26.9375C60.65625,28.0625 60.65625,30.03125 59.4375,31.15625L41.4375,49.15625C40.875,49.71875 40.125,50 39.375,50z");
         }
 
-        public static object BuildPopUpSalvarTemplate(IServiceProvider e)
+        public static object BuildPopUpSalvarTemplate(IServiceProvider serviceProvider)
         {
             var template = new DataTemplate();
             // Each time the template is applied it builds a fresh tree with its own NameScope, so
@@ -65,7 +65,7 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
             return template;
         }
 
-        public static object BuildPopUpSalvar(IServiceProvider e)
+        public static object BuildPopUpSalvar(IServiceProvider serviceProvider)
         {
             // The grid is fixed at 1280×800 and the overlay fills it exactly. A size change here
             // should also change the overlay.
@@ -137,7 +137,7 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo : UserControl<Mod
             return grid;
         }
 
-        public static object BuildPopUpErroTemplate(IServiceProvider e)
+        public static object BuildPopUpErroTemplate(IServiceProvider serviceProvider)
         {
             var template = new DataTemplate();
             template.Content = new Func<IServiceProvider?, object?>(provider =>

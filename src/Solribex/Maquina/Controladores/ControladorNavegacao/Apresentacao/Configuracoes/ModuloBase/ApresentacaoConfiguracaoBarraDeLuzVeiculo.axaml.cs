@@ -36,8 +36,8 @@ public partial class ApresentacaoConfiguracaoBarraDeLuzVeiculo
 	}
 
 	// ReSharper disable once MemberCanBePrivate.Global
-	public ApresentacaoConfiguracaoBarraDeLuzVeiculo(ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo it) : base(
-		it
+	public ApresentacaoConfiguracaoBarraDeLuzVeiculo(ModeloApresentacaoConfiguracaoBarraDeLuzVeiculo modelo) : base(
+		modelo
 	)
 	{
 		InitializeComponent( );
