@@ -89,9 +89,9 @@ namespace CompiledAvaloniaXaml
             // sits outside the parent stack when the setter takes it.
             setter.Value = template;
             ct.PopParent();
-            ((global::Avalonia.Styling.StyleBase)style).Add((global::Avalonia.Styling.SetterBase)setter);
+            style.Add(setter);
             ct.PopParent();
-            x.Add((global::Avalonia.Styling.IStyle)style);
+            x.Add(style);
             // This pop matches the first PushParent(x) and leaves the parent stack empty before
             // the name scope is closed.
             ct.PopParent();
@@ -190,9 +190,9 @@ namespace CompiledAvaloniaXaml
             ct.PopParent();
             setter.Value = template;
             ct.PopParent();
-            ((global::Avalonia.Styling.StyleBase)style).Add((global::Avalonia.Styling.SetterBase)setter);
+            style.Add(setter);
             ct.PopParent();
-            x.Add((global::Avalonia.Styling.IStyle)style);
+            x.Add(style);
             ct.PopParent();
             var styledElement = (object)x as global::Avalonia.StyledElement;
             if (styledElement != null)

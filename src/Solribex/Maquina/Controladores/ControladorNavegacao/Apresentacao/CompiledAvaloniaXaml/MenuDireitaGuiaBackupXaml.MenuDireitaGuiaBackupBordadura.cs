@@ -14,27 +14,27 @@ namespace CompiledAvaloniaXaml
         // The context carries the parent stack, the name scope and the target property used by the
         // markup extensions below. It is created from the service provider passed in.
         XamlIlContext.Context<global::Avalonia.Styling.Styles> context = CreateContext(serviceProvider);
-        global::Avalonia.Controls.Grid __root = new global::Avalonia.Controls.Grid();
+        global::Avalonia.Controls.Grid root = new global::Avalonia.Controls.Grid();
         // Source position info is attached for diagnostics only and has no effect on layout or
         // behaviour.
-        global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(__root, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(201, 14, SourcePath));
+        global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(root, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(201, 14, SourcePath));
         // The root is exposed as the intermediate root before any children are built, so lookups
         // made during the build can reach it before this method returns.
-        context.IntermediateRoot = __root;
-        ((global::System.ComponentModel.ISupportInitialize)__root).BeginInit();
+        context.IntermediateRoot = root;
+        root.BeginInit();
         // Every PushParent in this method is matched by a PopParent before the element's EndInit.
         // The stack must be empty again, apart from the context's own base, when the root is
         // returned.
-        context.PushParent(__root);
+        context.PushParent(root);
         {
-          ((global::Avalonia.StyledElement)__root).Name = "PopupBufferBordadura";
+          root.Name = "PopupBufferBordadura";
           // The root grid is registered as PopupBufferBordadura, so the whole dialog can be found
           // by that name within its scope.
-          context.AvaloniaNameScope.Register("PopupBufferBordadura", __root);
+          context.AvaloniaNameScope.Register("PopupBufferBordadura", root);
           global::Avalonia.Controls.Border border = new global::Avalonia.Controls.Border();
           global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(border, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(202, 18, SourcePath));
-          ((global::System.ComponentModel.ISupportInitialize)border).BeginInit();
-          __root.Children.Add(border);
+          border.BeginInit();
+          root.Children.Add(border);
           context.PushParent(border);
           {
             // This background brush value is repeated as the unchecked background of the three
@@ -45,46 +45,46 @@ namespace CompiledAvaloniaXaml
             // dialog. Every width inside is budgeted against 860 minus the 71 side margins of the
             // content panel.
             border.CornerRadius = new global::Avalonia.CornerRadius(12d, 12d, 12d, 12d);
-            ((global::Avalonia.Layout.Layoutable)border).Height = 600d;
-            ((global::Avalonia.Layout.Layoutable)border).Width = 860d;
+            border.Height = 600d;
+            border.Width = 860d;
             // The children of this stack are placed top to bottom in the order they are added:
             // title, instruction line, image, arrows, selector buttons, then actions.
             global::Avalonia.Controls.StackPanel content = new global::Avalonia.Controls.StackPanel();
             global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(content, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(207, 22, SourcePath));
-            ((global::System.ComponentModel.ISupportInitialize)content).BeginInit();
+            content.BeginInit();
             // A Border holds a single child, so all content sits under this one StackPanel.
             border.Child = content;
             context.PushParent(content);
             {
-              ((global::Avalonia.Layout.Layoutable)content).Margin = new global::Avalonia.Thickness(71d, 0d, 71d, 0d);
+              content.Margin = new global::Avalonia.Thickness(71d, 0d, 71d, 0d);
               // The title is centred with 24 above and below it.
               global::Avalonia.Controls.TextBlock title = new global::Avalonia.Controls.TextBlock();
               global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(title, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(208, 26, SourcePath));
-              ((global::System.ComponentModel.ISupportInitialize)title).BeginInit();
+              title.BeginInit();
               content.Children.Add(title);
               {
                 title.FontSize = 36d;
                 title.FontWeight = global::Avalonia.Media.FontWeight.SemiBold;
                 title.Foreground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
                 global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(title.Foreground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(211, 29, SourcePath));
-                ((global::Avalonia.Layout.Layoutable)title).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
-                ((global::Avalonia.Layout.Layoutable)title).Margin = new global::Avalonia.Thickness(0d, 24d, 0d, 24d);
+                title.HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
+                title.Margin = new global::Avalonia.Thickness(0d, 24d, 0d, 24d);
                 title.Text = "Iniciar Bordadura!";
               }
-              ((global::System.ComponentModel.ISupportInitialize)title).EndInit();
+              title.EndInit();
               global::Avalonia.Controls.StackPanel instructionPanel = new global::Avalonia.Controls.StackPanel();
               global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionPanel, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(216, 26, SourcePath));
-              ((global::System.ComponentModel.ISupportInitialize)instructionPanel).BeginInit();
+              instructionPanel.BeginInit();
               content.Children.Add(instructionPanel);
               {
-                ((global::Avalonia.Layout.Layoutable)instructionPanel).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
-                ((global::Avalonia.Layout.Layoutable)instructionPanel).Margin = new global::Avalonia.Thickness(0d, 0d, 0d, 24d);
+                instructionPanel.HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
+                instructionPanel.Margin = new global::Avalonia.Thickness(0d, 0d, 0d, 24d);
                 // The three TextBlocks are laid out side by side as a single sentence, so the
                 // middle one can take a different colour.
                 instructionPanel.Orientation = global::Avalonia.Layout.Orientation.Horizontal;
                 global::Avalonia.Controls.TextBlock instructionStart = new global::Avalonia.Controls.TextBlock();
                 global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionStart, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(220, 30, SourcePath));
-                ((global::System.ComponentModel.ISupportInitialize)instructionStart).BeginInit();
+                instructionStart.BeginInit();
                 instructionPanel.Children.Add(instructionStart);
                 {
                   instructionStart.FontSize = 24d;
@@ -95,10 +95,10 @@ namespace CompiledAvaloniaXaml
                   // children, so without it "Defina a" would run into the next word.
                   instructionStart.Text = "Defina a ";
                 }
-                ((global::System.ComponentModel.ISupportInitialize)instructionStart).EndInit();
+                instructionStart.EndInit();
                 global::Avalonia.Controls.TextBlock instructionLimit = new global::Avalonia.Controls.TextBlock();
                 global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionLimit, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(225, 30, SourcePath));
-                ((global::System.ComponentModel.ISupportInitialize)instructionLimit).BeginInit();
+                instructionLimit.BeginInit();
                 instructionPanel.Children.Add(instructionLimit);
                 {
                   instructionLimit.FontSize = 24d;
@@ -111,10 +111,10 @@ namespace CompiledAvaloniaXaml
                   // relação ao implemento" in the next TextBlock.
                   instructionLimit.Text = "posição do limite ";
                 }
-                ((global::System.ComponentModel.ISupportInitialize)instructionLimit).EndInit();
+                instructionLimit.EndInit();
                 global::Avalonia.Controls.TextBlock instructionImplement = new global::Avalonia.Controls.TextBlock();
                 global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionImplement, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(230, 30, SourcePath));
-                ((global::System.ComponentModel.ISupportInitialize)instructionImplement).BeginInit();
+                instructionImplement.BeginInit();
                 instructionPanel.Children.Add(instructionImplement);
                 {
                   instructionImplement.FontSize = 24d;
@@ -123,18 +123,18 @@ namespace CompiledAvaloniaXaml
                   global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(instructionImplement.Foreground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(233, 33, SourcePath));
                   instructionImplement.Text = "em relação ao implemento";
                 }
-                ((global::System.ComponentModel.ISupportInitialize)instructionImplement).EndInit();
+                instructionImplement.EndInit();
               }
-              ((global::System.ComponentModel.ISupportInitialize)instructionPanel).EndInit();
+              instructionPanel.EndInit();
               // The image is 95 by 144 and centred by the stack, with the arrows below it.
               global::Avalonia.Controls.Image tractorImage = new global::Avalonia.Controls.Image();
               global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(tractorImage, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(237, 26, SourcePath));
-              ((global::System.ComponentModel.ISupportInitialize)tractorImage).BeginInit();
+              tractorImage.BeginInit();
               content.Children.Add(tractorImage);
               context.PushParent(tractorImage);
               {
-                ((global::Avalonia.Layout.Layoutable)tractorImage).Height = 144d;
-                ((global::Avalonia.Layout.Layoutable)tractorImage).Margin = new global::Avalonia.Thickness(0d, 0d, 0d, 0d);
+                tractorImage.Height = 144d;
+                tractorImage.Margin = new global::Avalonia.Thickness(0d, 0d, 0d, 0d);
                 // The converter turns the path string into the image source once, at build time.
                 global::Avalonia.Markup.Xaml.Converters.BitmapTypeConverter bitmapConverter = new global::Avalonia.Markup.Xaml.Converters.BitmapTypeConverter();
                 global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(bitmapConverter, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(240, 29, SourcePath));
@@ -142,13 +142,13 @@ namespace CompiledAvaloniaXaml
                 // context. If Trator.png is not found at that location, the converter fails while
                 // the dialog is being built.
                 tractorImage.Source = (global::Avalonia.Media.IImage)bitmapConverter.ConvertFrom(context, global::System.Globalization.CultureInfo.InvariantCulture, "/../Assets/Trator.png");
-                ((global::Avalonia.Layout.Layoutable)tractorImage).Width = 95d;
+                tractorImage.Width = 95d;
               }
               context.PopParent();
-              ((global::System.ComponentModel.ISupportInitialize)tractorImage).EndInit();
+              tractorImage.EndInit();
               global::Avalonia.Controls.Grid indicatorGrid = new global::Avalonia.Controls.Grid();
               global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(indicatorGrid, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(243, 26, SourcePath));
-              ((global::System.ComponentModel.ISupportInitialize)indicatorGrid).BeginInit();
+              indicatorGrid.BeginInit();
               content.Children.Add(indicatorGrid);
               {
                 // There are three equal star columns. The content width is 860 minus 71 on each
@@ -160,10 +160,10 @@ namespace CompiledAvaloniaXaml
                   new global::Avalonia.Controls.ColumnDefinition(new global::Avalonia.Controls.GridLength(1d, global::Avalonia.Controls.GridUnitType.Star)),
                   new global::Avalonia.Controls.ColumnDefinition(new global::Avalonia.Controls.GridLength(1d, global::Avalonia.Controls.GridUnitType.Star))
                 };
-                ((global::Avalonia.Layout.Layoutable)indicatorGrid).Margin = new global::Avalonia.Thickness(0d, 25d, 0d, 0d);
+                indicatorGrid.Margin = new global::Avalonia.Thickness(0d, 25d, 0d, 0d);
                 global::Avalonia.Controls.Grid leftArrow = new global::Avalonia.Controls.Grid();
                 global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftArrow, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(244, 30, SourcePath));
-                ((global::System.ComponentModel.ISupportInitialize)leftArrow).BeginInit();
+                leftArrow.BeginInit();
                 indicatorGrid.Children.Add(leftArrow);
                 {
                   // The left arrow goes in the first column of the indicator grid, and the right
@@ -171,7 +171,7 @@ namespace CompiledAvaloniaXaml
                   global::Avalonia.Controls.Grid.SetColumn(leftArrow, 0);
                   global::Avalonia.Controls.Shapes.Line leftLine = new global::Avalonia.Controls.Shapes.Line();
                   global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftLine, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(245, 34, SourcePath));
-                  ((global::System.ComponentModel.ISupportInitialize)leftLine).BeginInit();
+                  leftLine.BeginInit();
                   leftArrow.Children.Add(leftLine);
                   {
                     // The left line runs from x 0 to x 224 and is aligned Left. It therefore
@@ -179,7 +179,7 @@ namespace CompiledAvaloniaXaml
                     // column that holds the label.
                     leftLine.EndPoint = new global::Avalonia.Point(224d, 0d);
                     global::Avalonia.Controls.Grid.SetColumn(leftLine, 0);
-                    ((global::Avalonia.Layout.Layoutable)leftLine).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Left;
+                    leftLine.HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Left;
                     leftLine.StartPoint = new global::Avalonia.Point(0d, 0d);
                     leftLine.Stroke = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
                     global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftLine.Stroke, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(250, 37, SourcePath));
@@ -194,19 +194,19 @@ namespace CompiledAvaloniaXaml
                     // Changing this thickness also changes the drawn dash and gap length, because
                     // the 4,4 dash array is relative to it.
                     leftLine.StrokeThickness = 3d;
-                    ((global::Avalonia.Layout.Layoutable)leftLine).VerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
+                    leftLine.VerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
                   }
-                  ((global::System.ComponentModel.ISupportInitialize)leftLine).EndInit();
+                  leftLine.EndInit();
                   global::Avalonia.Controls.Shapes.Polygon leftHead = new global::Avalonia.Controls.Shapes.Polygon();
                   global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftHead, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(255, 34, SourcePath));
-                  ((global::System.ComponentModel.ISupportInitialize)leftHead).BeginInit();
+                  leftHead.BeginInit();
                   leftArrow.Children.Add(leftHead);
                   {
                     leftHead.Fill = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
                     global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftHead.Fill, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(256, 37, SourcePath));
                     global::Avalonia.Controls.Grid.SetColumn(leftHead, 0);
-                    ((global::Avalonia.Layout.Layoutable)leftHead).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Left;
-                    ((global::Avalonia.Layout.Layoutable)leftHead).Margin = new global::Avalonia.Thickness(0d, 8d, 0d, 0d);
+                    leftHead.HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Left;
+                    leftHead.Margin = new global::Avalonia.Thickness(0d, 8d, 0d, 0d);
                     // The three points form a triangle 16 wide and 16 tall, from y -8 to y 8, with
                     // its tip at x 16 pointing in the plus x direction.
                     leftHead.Points = new global::System.Collections.Generic.List<global::Avalonia.Point>(3)
@@ -218,14 +218,14 @@ namespace CompiledAvaloniaXaml
                     leftHead.Stroke = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
                     global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftHead.Stroke, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(261, 37, SourcePath));
                     leftHead.StrokeThickness = 0d;
-                    ((global::Avalonia.Layout.Layoutable)leftHead).VerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
+                    leftHead.VerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
                   }
-                  ((global::System.ComponentModel.ISupportInitialize)leftHead).EndInit();
+                  leftHead.EndInit();
                 }
-                ((global::System.ComponentModel.ISupportInitialize)leftArrow).EndInit();
+                leftArrow.EndInit();
                 global::Avalonia.Controls.TextBlock implementLabel = new global::Avalonia.Controls.TextBlock();
                 global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(implementLabel, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(266, 30, SourcePath));
-                ((global::System.ComponentModel.ISupportInitialize)implementLabel).BeginInit();
+                implementLabel.BeginInit();
                 indicatorGrid.Children.Add(implementLabel);
                 {
                   implementLabel.FontSize = 24d;
@@ -235,19 +235,19 @@ namespace CompiledAvaloniaXaml
                   // This label takes the middle column, between the two arrows. Moving it would
                   // break the picture of limits on either side of the implement.
                   global::Avalonia.Controls.Grid.SetColumn(implementLabel, 1);
-                  ((global::Avalonia.Layout.Layoutable)implementLabel).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
+                  implementLabel.HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
                   implementLabel.Text = "Implemento";
                 }
-                ((global::System.ComponentModel.ISupportInitialize)implementLabel).EndInit();
+                implementLabel.EndInit();
                 global::Avalonia.Controls.Grid rightArrow = new global::Avalonia.Controls.Grid();
                 global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightArrow, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(274, 30, SourcePath));
-                ((global::System.ComponentModel.ISupportInitialize)rightArrow).BeginInit();
+                rightArrow.BeginInit();
                 indicatorGrid.Children.Add(rightArrow);
                 {
                   global::Avalonia.Controls.Grid.SetColumn(rightArrow, 2);
                   global::Avalonia.Controls.Shapes.Line rightLine = new global::Avalonia.Controls.Shapes.Line();
                   global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightLine, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(275, 34, SourcePath));
-                  ((global::System.ComponentModel.ISupportInitialize)rightLine).BeginInit();
+                  rightLine.BeginInit();
                   rightArrow.Children.Add(rightLine);
                   {
                     // The end point is negative so this line mirrors the left one: it runs 224
@@ -259,7 +259,7 @@ namespace CompiledAvaloniaXaml
                     // the three-column indicator grid. It places the line in that inner grid,
                     // which itself sits in column 2.
                     global::Avalonia.Controls.Grid.SetColumn(rightLine, 0);
-                    ((global::Avalonia.Layout.Layoutable)rightLine).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Right;
+                    rightLine.HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Right;
                     rightLine.StartPoint = new global::Avalonia.Point(0d, 0d);
                     rightLine.Stroke = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
                     global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightLine.Stroke, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(280, 37, SourcePath));
@@ -269,20 +269,20 @@ namespace CompiledAvaloniaXaml
                       4d
                     };
                     rightLine.StrokeThickness = 3d;
-                    ((global::Avalonia.Layout.Layoutable)rightLine).VerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
+                    rightLine.VerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
                   }
-                  ((global::System.ComponentModel.ISupportInitialize)rightLine).EndInit();
+                  rightLine.EndInit();
                   global::Avalonia.Controls.Shapes.Polygon rightHead = new global::Avalonia.Controls.Shapes.Polygon();
                   global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightHead, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(285, 34, SourcePath));
-                  ((global::System.ComponentModel.ISupportInitialize)rightHead).BeginInit();
+                  rightHead.BeginInit();
                   rightArrow.Children.Add(rightHead);
                   {
                     rightHead.Fill = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
                     global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightHead.Fill, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(286, 37, SourcePath));
                     // As with the line, column 0 here is inside the right arrow's own grid.
                     global::Avalonia.Controls.Grid.SetColumn(rightHead, 0);
-                    ((global::Avalonia.Layout.Layoutable)rightHead).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Right;
-                    ((global::Avalonia.Layout.Layoutable)rightHead).Margin = new global::Avalonia.Thickness(0d, 8d, 0d, 0d);
+                    rightHead.HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Right;
+                    rightHead.Margin = new global::Avalonia.Thickness(0d, 8d, 0d, 0d);
                     // This is the mirror of the left head: the tip is at x -16 and points in the
                     // minus x direction. The heads and lines of both arrows must be edited
                     // together to keep them symmetric.
@@ -295,16 +295,16 @@ namespace CompiledAvaloniaXaml
                     rightHead.Stroke = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4294967295u);
                     global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightHead.Stroke, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(291, 37, SourcePath));
                     rightHead.StrokeThickness = 0d;
-                    ((global::Avalonia.Layout.Layoutable)rightHead).VerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
+                    rightHead.VerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
                   }
-                  ((global::System.ComponentModel.ISupportInitialize)rightHead).EndInit();
+                  rightHead.EndInit();
                 }
-                ((global::System.ComponentModel.ISupportInitialize)rightArrow).EndInit();
+                rightArrow.EndInit();
               }
-              ((global::System.ComponentModel.ISupportInitialize)indicatorGrid).EndInit();
+              indicatorGrid.EndInit();
               global::Avalonia.Controls.Grid bufferButtons = new global::Avalonia.Controls.Grid();
               global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(bufferButtons, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(297, 26, SourcePath));
-              ((global::System.ComponentModel.ISupportInitialize)bufferButtons).BeginInit();
+              bufferButtons.BeginInit();
               content.Children.Add(bufferButtons);
               context.PushParent(bufferButtons);
               {
@@ -317,24 +317,24 @@ namespace CompiledAvaloniaXaml
                   new global::Avalonia.Controls.ColumnDefinition(new global::Avalonia.Controls.GridLength(1d, global::Avalonia.Controls.GridUnitType.Star)),
                   new global::Avalonia.Controls.ColumnDefinition(new global::Avalonia.Controls.GridLength(1d, global::Avalonia.Controls.GridUnitType.Star))
                 };
-                ((global::Avalonia.Layout.Layoutable)bufferButtons).Margin = new global::Avalonia.Thickness(0d, 25d, 0d, 0d);
+                bufferButtons.Margin = new global::Avalonia.Thickness(0d, 25d, 0d, 0d);
                 global::Solribex.Apresentacao.Avalonia.Buttons.GroupButton leftButton = new global::Solribex.Apresentacao.Avalonia.Buttons.GroupButton();
                 global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(298, 30, SourcePath));
-                ((global::System.ComponentModel.ISupportInitialize)leftButton).BeginInit();
+                leftButton.BeginInit();
                 // The left button is aligned Left, the centre one Center and the right one Right.
                 // The outer buttons therefore line up with the outer ends of the dashed lines
                 // above them.
                 bufferButtons.Children.Add(leftButton);
                 context.PushParent(leftButton);
                 {
-                  ((global::Avalonia.Controls.Primitives.TemplatedControl)leftButton).CornerRadius = new global::Avalonia.CornerRadius(35d, 35d, 35d, 35d);
+                  leftButton.CornerRadius = new global::Avalonia.CornerRadius(35d, 35d, 35d, 35d);
                   // All three selector buttons share the group name BordaduraBuffer, so checking
                   // one unchecks the others. A fourth button with the same name would join that
                   // exclusive set.
                   global::Avalonia.Controls.Grid.SetColumn(leftButton, 0);
-                  ((global::Avalonia.Controls.RadioButton)leftButton).GroupName = "BordaduraBuffer";
-                  ((global::Avalonia.Layout.Layoutable)leftButton).Height = 70d;
-                  ((global::Avalonia.Layout.Layoutable)leftButton).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Left;
+                  leftButton.GroupName = "BordaduraBuffer";
+                  leftButton.Height = 70d;
+                  leftButton.HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Left;
                   // The path is resolved by reflection at run time. Renaming BufferSelecionado on
                   // the ancestor still builds, but the binding then fails silently. The same name
                   // is repeated for the centre and right buttons and must change in all three.
@@ -374,7 +374,7 @@ namespace CompiledAvaloniaXaml
                   // This reset must follow every ProvideValue. A stale target property would make
                   // the next binding in the tree resolve against the wrong property.
                   context.ProvideTargetProperty = null;
-                  ((global::Avalonia.AvaloniaObject)leftButton).Bind(global::Avalonia.Controls.Primitives.ToggleButton.IsCheckedProperty, leftIsChecked);
+                  leftButton.Bind(global::Avalonia.Controls.Primitives.ToggleButton.IsCheckedProperty, leftIsChecked);
                   leftButton.VBorderThickness = new global::Avalonia.Thickness(2d, 2d, 2d, 2d);
                   // The checked background and checked border use the same brush value, so a
                   // selected button shows no separate outline.
@@ -410,25 +410,25 @@ namespace CompiledAvaloniaXaml
                   global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(leftButton.VTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(320, 33, SourcePath));
                   leftButton.VTextHorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
                   leftButton.VTextVerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
-                  ((global::Avalonia.Layout.Layoutable)leftButton).Width = 200d;
-                  ((global::Avalonia.StyledElement)leftButton).Name = "BordaduraEsquerda";
+                  leftButton.Width = 200d;
+                  leftButton.Name = "BordaduraEsquerda";
                   // Registering the name lets code look up the left button as BordaduraEsquerda
                   // within this name scope. Each name must be unique in the scope.
                   context.AvaloniaNameScope.Register("BordaduraEsquerda", leftButton);
                 }
                 context.PopParent();
-                ((global::System.ComponentModel.ISupportInitialize)leftButton).EndInit();
+                leftButton.EndInit();
                 global::Solribex.Apresentacao.Avalonia.Buttons.GroupButton centerButton = new global::Solribex.Apresentacao.Avalonia.Buttons.GroupButton();
                 global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(326, 30, SourcePath));
-                ((global::System.ComponentModel.ISupportInitialize)centerButton).BeginInit();
+                centerButton.BeginInit();
                 bufferButtons.Children.Add(centerButton);
                 context.PushParent(centerButton);
                 {
-                  ((global::Avalonia.Controls.Primitives.TemplatedControl)centerButton).CornerRadius = new global::Avalonia.CornerRadius(35d, 35d, 35d, 35d);
+                  centerButton.CornerRadius = new global::Avalonia.CornerRadius(35d, 35d, 35d, 35d);
                   global::Avalonia.Controls.Grid.SetColumn(centerButton, 1);
-                  ((global::Avalonia.Controls.RadioButton)centerButton).GroupName = "BordaduraBuffer";
-                  ((global::Avalonia.Layout.Layoutable)centerButton).Height = 70d;
-                  ((global::Avalonia.Layout.Layoutable)centerButton).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
+                  centerButton.GroupName = "BordaduraBuffer";
+                  centerButton.Height = 70d;
+                  centerButton.HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
                   global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension centerBinding = new global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension("BufferSelecionado");
                   global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerBinding, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(332, 33, SourcePath));
                   context.PushParent(centerBinding);
@@ -446,7 +446,7 @@ namespace CompiledAvaloniaXaml
                   context.ProvideTargetProperty = global::Avalonia.Controls.Primitives.ToggleButton.IsCheckedProperty;
                   global::Avalonia.Data.ReflectionBinding centerIsChecked = centerBinding.ProvideValue(context);
                   context.ProvideTargetProperty = null;
-                  ((global::Avalonia.AvaloniaObject)centerButton).Bind(global::Avalonia.Controls.Primitives.ToggleButton.IsCheckedProperty, centerIsChecked);
+                  centerButton.Bind(global::Avalonia.Controls.Primitives.ToggleButton.IsCheckedProperty, centerIsChecked);
                   centerButton.VBorderThickness = new global::Avalonia.Thickness(2d, 2d, 2d, 2d);
                   centerButton.VCheckedBackground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4282627803u);
                   global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VCheckedBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(337, 33, SourcePath));
@@ -472,25 +472,25 @@ namespace CompiledAvaloniaXaml
                   global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(centerButton.VTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(348, 33, SourcePath));
                   centerButton.VTextHorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
                   centerButton.VTextVerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
-                  ((global::Avalonia.Layout.Layoutable)centerButton).Width = 200d;
-                  ((global::Avalonia.StyledElement)centerButton).Name = "BordaduraCentro";
+                  centerButton.Width = 200d;
+                  centerButton.Name = "BordaduraCentro";
                   // The centre button is registered as BordaduraCentro in the same name scope as
                   // its siblings.
                   context.AvaloniaNameScope.Register("BordaduraCentro", centerButton);
                 }
                 context.PopParent();
-                ((global::System.ComponentModel.ISupportInitialize)centerButton).EndInit();
+                centerButton.EndInit();
                 global::Solribex.Apresentacao.Avalonia.Buttons.GroupButton rightButton = new global::Solribex.Apresentacao.Avalonia.Buttons.GroupButton();
                 global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(354, 30, SourcePath));
-                ((global::System.ComponentModel.ISupportInitialize)rightButton).BeginInit();
+                rightButton.BeginInit();
                 bufferButtons.Children.Add(rightButton);
                 context.PushParent(rightButton);
                 {
-                  ((global::Avalonia.Controls.Primitives.TemplatedControl)rightButton).CornerRadius = new global::Avalonia.CornerRadius(35d, 35d, 35d, 35d);
+                  rightButton.CornerRadius = new global::Avalonia.CornerRadius(35d, 35d, 35d, 35d);
                   global::Avalonia.Controls.Grid.SetColumn(rightButton, 2);
-                  ((global::Avalonia.Controls.RadioButton)rightButton).GroupName = "BordaduraBuffer";
-                  ((global::Avalonia.Layout.Layoutable)rightButton).Height = 70d;
-                  ((global::Avalonia.Layout.Layoutable)rightButton).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Right;
+                  rightButton.GroupName = "BordaduraBuffer";
+                  rightButton.Height = 70d;
+                  rightButton.HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Right;
                   global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension rightBinding = new global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension("BufferSelecionado");
                   global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightBinding, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(360, 33, SourcePath));
                   context.PushParent(rightBinding);
@@ -506,7 +506,7 @@ namespace CompiledAvaloniaXaml
                   context.ProvideTargetProperty = global::Avalonia.Controls.Primitives.ToggleButton.IsCheckedProperty;
                   global::Avalonia.Data.ReflectionBinding rightIsChecked = rightBinding.ProvideValue(context);
                   context.ProvideTargetProperty = null;
-                  ((global::Avalonia.AvaloniaObject)rightButton).Bind(global::Avalonia.Controls.Primitives.ToggleButton.IsCheckedProperty, rightIsChecked);
+                  rightButton.Bind(global::Avalonia.Controls.Primitives.ToggleButton.IsCheckedProperty, rightIsChecked);
                   rightButton.VBorderThickness = new global::Avalonia.Thickness(2d, 2d, 2d, 2d);
                   rightButton.VCheckedBackground = new global::Avalonia.Media.Immutable.ImmutableSolidColorBrush(4282627803u);
                   global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VCheckedBackground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(365, 33, SourcePath));
@@ -532,30 +532,30 @@ namespace CompiledAvaloniaXaml
                   global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(rightButton.VTextForeground, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(376, 33, SourcePath));
                   rightButton.VTextHorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
                   rightButton.VTextVerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
-                  ((global::Avalonia.Layout.Layoutable)rightButton).Width = 200d;
-                  ((global::Avalonia.StyledElement)rightButton).Name = "BordaduraDireita";
+                  rightButton.Width = 200d;
+                  rightButton.Name = "BordaduraDireita";
                   // The right button is registered as BordaduraDireita. The three names must stay
                   // distinct.
                   context.AvaloniaNameScope.Register("BordaduraDireita", rightButton);
                 }
                 context.PopParent();
-                ((global::System.ComponentModel.ISupportInitialize)rightButton).EndInit();
+                rightButton.EndInit();
               }
               context.PopParent();
-              ((global::System.ComponentModel.ISupportInitialize)bufferButtons).EndInit();
+              bufferButtons.EndInit();
               global::Avalonia.Controls.StackPanel actionsPanel = new global::Avalonia.Controls.StackPanel();
               global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(actionsPanel, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(383, 26, SourcePath));
-              ((global::System.ComponentModel.ISupportInitialize)actionsPanel).BeginInit();
+              actionsPanel.BeginInit();
               content.Children.Add(actionsPanel);
               context.PushParent(actionsPanel);
               {
-                ((global::Avalonia.Layout.Layoutable)actionsPanel).HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
-                ((global::Avalonia.Layout.Layoutable)actionsPanel).Margin = new global::Avalonia.Thickness(0d, 40d, 0d, 0d);
+                actionsPanel.HorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
+                actionsPanel.Margin = new global::Avalonia.Thickness(0d, 40d, 0d, 0d);
                 // Cancel is added before Create, so it appears to the left.
                 actionsPanel.Orientation = global::Avalonia.Layout.Orientation.Horizontal;
                 global::Solribex.Apresentacao.Avalonia.Buttons.VButton cancelButton = new global::Solribex.Apresentacao.Avalonia.Buttons.VButton();
                 global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(cancelButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(387, 30, SourcePath));
-                ((global::System.ComponentModel.ISupportInitialize)cancelButton).BeginInit();
+                cancelButton.BeginInit();
                 actionsPanel.Children.Add(cancelButton);
                 context.PushParent(cancelButton);
                 {
@@ -574,9 +574,9 @@ namespace CompiledAvaloniaXaml
                   context.ProvideTargetProperty = global::Avalonia.Controls.Button.CommandProperty;
                   global::Avalonia.Data.CompiledBinding cancelCommand = cancelBinding.ProvideValue(context);
                   context.ProvideTargetProperty = null;
-                  ((global::Avalonia.AvaloniaObject)cancelButton).Bind(global::Avalonia.Controls.Button.CommandProperty, cancelCommand);
-                  ((global::Avalonia.Layout.Layoutable)cancelButton).Height = 70d;
-                  ((global::Avalonia.Layout.Layoutable)cancelButton).Margin = new global::Avalonia.Thickness(0d, 0d, 20d, 0d);
+                  cancelButton.Bind(global::Avalonia.Controls.Button.CommandProperty, cancelCommand);
+                  cancelButton.Height = 70d;
+                  cancelButton.Margin = new global::Avalonia.Thickness(0d, 0d, 20d, 0d);
                   // The action buttons have a radius of 8, not the pill shape of the selector
                   // buttons. The 20 right margin on Cancel and the 20 left margin on Create leave
                   // a 40 gap between them.
@@ -593,13 +593,13 @@ namespace CompiledAvaloniaXaml
                   cancelButton.VText = "Cancelar";
                   cancelButton.VTextHorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
                   cancelButton.VTextVerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
-                  ((global::Avalonia.Layout.Layoutable)cancelButton).Width = 350d;
+                  cancelButton.Width = 350d;
                 }
                 context.PopParent();
-                ((global::System.ComponentModel.ISupportInitialize)cancelButton).EndInit();
+                cancelButton.EndInit();
                 global::Solribex.Apresentacao.Avalonia.Buttons.VButton createButton = new global::Solribex.Apresentacao.Avalonia.Buttons.VButton();
                 global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo.SetXamlSourceInfo(createButton, new global::Avalonia.Markup.Xaml.Diagnostics.XamlSourceInfo(402, 30, SourcePath));
-                ((global::System.ComponentModel.ISupportInitialize)createButton).BeginInit();
+                createButton.BeginInit();
                 actionsPanel.Children.Add(createButton);
                 context.PushParent(createButton);
                 {
@@ -619,9 +619,9 @@ namespace CompiledAvaloniaXaml
                   context.ProvideTargetProperty = global::Avalonia.Controls.Button.CommandProperty;
                   global::Avalonia.Data.ReflectionBinding createCommand = createBinding.ProvideValue(context);
                   context.ProvideTargetProperty = null;
-                  ((global::Avalonia.AvaloniaObject)createButton).Bind(global::Avalonia.Controls.Button.CommandProperty, createCommand);
-                  ((global::Avalonia.Layout.Layoutable)createButton).Height = 70d;
-                  ((global::Avalonia.Layout.Layoutable)createButton).Margin = new global::Avalonia.Thickness(20d, 0d, 0d, 0d);
+                  createButton.Bind(global::Avalonia.Controls.Button.CommandProperty, createCommand);
+                  createButton.Height = 70d;
+                  createButton.Margin = new global::Avalonia.Thickness(20d, 0d, 0d, 0d);
                   createButton.VCornerRadius = new global::Avalonia.CornerRadius(8d, 8d, 8d, 8d);
                   createButton.VFontSize = 32d;
                   // The normal background of Create reuses the brush value of the highlighted
@@ -639,27 +639,27 @@ namespace CompiledAvaloniaXaml
                   createButton.VText = "Criar";
                   createButton.VTextHorizontalAlignment = global::Avalonia.Layout.HorizontalAlignment.Center;
                   createButton.VTextVerticalAlignment = global::Avalonia.Layout.VerticalAlignment.Center;
-                  ((global::Avalonia.Layout.Layoutable)createButton).Width = 350d;
+                  createButton.Width = 350d;
                 }
                 context.PopParent();
-                ((global::System.ComponentModel.ISupportInitialize)createButton).EndInit();
+                createButton.EndInit();
               }
               context.PopParent();
-              ((global::System.ComponentModel.ISupportInitialize)actionsPanel).EndInit();
+              actionsPanel.EndInit();
             }
             context.PopParent();
-            ((global::System.ComponentModel.ISupportInitialize)content).EndInit();
+            content.EndInit();
           }
           context.PopParent();
-          ((global::System.ComponentModel.ISupportInitialize)border).EndInit();
+          border.EndInit();
         }
         // This pop balances the push of the root at the start of the build.
         context.PopParent();
-        ((global::System.ComponentModel.ISupportInitialize)__root).EndInit();
+        root.EndInit();
         // The grid is returned as object. Callers get the built tree with all names registered and
         // all bindings attached, though bindings resolve only after the tree is attached under its
         // ancestors.
-        return __root;
+        return root;
       }
     }
   }
