@@ -185,11 +185,6 @@ namespace CompiledAvaloniaXaml
                 grade.Bind(UniformGrid.ColumnsProperty, MenuDireitaGuiaBuilder.DoMenu(typeof(MenuDireitaGuiaBackup), MenuDireitaGuiaBackup.ColunasMenuDireitoProperty));
                 return grade;
             }
-
-            /// <summary>Items panel and item of the saved-lines list, as on MenuDireitaGuia.</summary>
-            public static object BuildLinhasItemsPanel(IServiceProvider serviceProvider) => MenuDireitaGuiaBuilder.BuildLinhasItemsPanel(serviceProvider);
-
-            public static object BuildLinhaItemTemplate(IServiceProvider serviceProvider) => MenuDireitaGuiaBuilder.BuildLinhaItemTemplate(serviceProvider);
         }
 
         /// <summary>

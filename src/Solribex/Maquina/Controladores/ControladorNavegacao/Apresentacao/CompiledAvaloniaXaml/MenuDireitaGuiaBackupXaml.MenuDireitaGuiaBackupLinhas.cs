@@ -219,10 +219,10 @@ namespace CompiledAvaloniaXaml
                 boxLinhasGuardadas.ItemContainerTheme = temaItem;
                 // A fresh items panel is built each time the ListBox asks for one, so instances
                 // are never shared between lists.
-                boxLinhasGuardadas.ItemsPanel = new FuncTemplate<Panel>(() => (Panel)BuildLinhasItemsPanel(serviceProvider));
+                boxLinhasGuardadas.ItemsPanel = new FuncTemplate<Panel>(() => (Panel)MenuDireitaGuiaBuilder.BuildLinhasItemsPanel(serviceProvider));
                 // The template ignores the item argument. Each element is built the same way, and
                 // its data comes from the DataContext the container passes down.
-                boxLinhasGuardadas.ItemTemplate = new FuncDataTemplate<object>((item, scope) => (Control)BuildLinhaItemTemplate(serviceProvider));
+                boxLinhasGuardadas.ItemTemplate = new FuncDataTemplate<object>((item, scope) => (Control)MenuDireitaGuiaBuilder.BuildLinhaItemTemplate(serviceProvider));
 
                 var painelBotoes = new StackPanel
                 {
